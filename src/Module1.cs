@@ -1317,9 +1317,9 @@ internal partial class Module1
 		*(int*)(board + 12) = 0;
 		*(int*)(board + 16) = 0;
 		byte* entries = board + 20;
-		*(int*)entries = 0;
-		*(int*)(entries + 4) = 0;
-		*(int*)(entries + 8) = 0;
+		*(long*)entries = 0L;
+		*(long*)(entries + 8) = 0L;
+		*(long*)(entries + 16) = 0L;
 		return self;
 	}
 
@@ -1368,9 +1368,9 @@ internal partial class Module1
 			OrphanAll((std._Container_base0*)entries);
 			delete(*(void**)entries);
 		}
-		*(int*)entries = 0;
-		*(int*)(entries + 4) = 0;
-		*(int*)(entries + 8) = 0;
+		*(long*)entries = 0L;
+		*(long*)(entries + 8) = 0L;
+		*(long*)(entries + 16) = 0L;
 	}
 
 	internal static unsafe Leaderboard* LeaderboardAssign(Leaderboard* self, Leaderboard* other)
@@ -1432,9 +1432,9 @@ internal partial class Module1
 	internal static unsafe std.jg* EntryVectorConstruct(std.jg* self)
 	{
 		byte* vector = (byte*)self;
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 		return self;
 	}
 
@@ -1446,9 +1446,9 @@ internal partial class Module1
 			OrphanAll((std._Container_base0*)self);
 			delete(*(void**)vector);
 		}
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 	}
 
 	internal static unsafe std.jg* EntryVectorAssign(std.jg* self, std.jg* _Right)
@@ -1459,7 +1459,7 @@ internal partial class Module1
 			byte* vector = (byte*)self;
 			byte* source = (byte*)_Right;
 			LeaderboardEntry* sourceFirst = *(LeaderboardEntry**)source;
-			LeaderboardEntry* sourceLast = *(LeaderboardEntry**)(source + 4);
+			LeaderboardEntry* sourceLast = *(LeaderboardEntry**)(source + 8);
 			int count = (int)((byte*)sourceLast - (byte*)sourceFirst) / 40;
 			if (count == 0)
 			{
@@ -1468,17 +1468,17 @@ internal partial class Module1
 			else
 			{
 				LeaderboardEntry* first = *(LeaderboardEntry**)vector;
-				int size = (int)(*(byte**)(vector + 4) - (byte*)first) / 40;
+				int size = (int)(*(byte**)(vector + 8) - (byte*)first) / 40;
 				if ((uint)count <= (uint)size)
 				{
 					aun(sourceFirst, sourceLast, first);
-					*(byte**)(vector + 4) = (byte*)*(LeaderboardEntry**)vector + count * 40;
+					*(byte**)(vector + 8) = (byte*)*(LeaderboardEntry**)vector + count * 40;
 				}
-				else if ((uint)count <= (uint)((int)(*(byte**)(vector + 8) - (byte*)first) / 40))
+				else if ((uint)count <= (uint)((int)(*(byte**)(vector + 16) - (byte*)first) / 40))
 				{
 					LeaderboardEntry* middle = (LeaderboardEntry*)((byte*)sourceFirst + size * 40);
 					aun(sourceFirst, middle, first);
-					*(LeaderboardEntry**)(vector + 4) = EntryVectorUcopy(self, middle, *(LeaderboardEntry**)(source + 4), *(LeaderboardEntry**)(vector + 4));
+					*(LeaderboardEntry**)(vector + 8) = EntryVectorUcopy(self, middle, *(LeaderboardEntry**)(source + 8), *(LeaderboardEntry**)(vector + 8));
 				}
 				else
 				{
@@ -1486,10 +1486,10 @@ internal partial class Module1
 					{
 						delete(first);
 					}
-					uint newCount = (uint)((int)(*(byte**)(source + 4) - *(byte**)source) / 40);
+					uint newCount = (uint)((int)(*(byte**)(source + 8) - *(byte**)source) / 40);
 					if (arg(self, newCount))
 					{
-						*(LeaderboardEntry**)(vector + 4) = EntryVectorUcopy(self, *(LeaderboardEntry**)source, *(LeaderboardEntry**)(source + 4), *(LeaderboardEntry**)vector);
+						*(LeaderboardEntry**)(vector + 8) = EntryVectorUcopy(self, *(LeaderboardEntry**)source, *(LeaderboardEntry**)(source + 8), *(LeaderboardEntry**)vector);
 					}
 				}
 			}
@@ -1499,7 +1499,7 @@ internal partial class Module1
 
 	internal static unsafe uint EntryVectorSize(std.jg* self)
 	{
-		return (uint)((int)(*(byte**)((byte*)self + 4) - *(byte**)self) / 40);
+		return (uint)((int)(*(byte**)((byte*)self + 8) - *(byte**)self) / 40);
 	}
 
 	internal static unsafe LeaderboardEntry* EntryVectorAt(std.jg* self, uint _Pos)
@@ -1514,7 +1514,7 @@ internal partial class Module1
 
 	internal static unsafe std.jj* MapEnd(std.ji* self, std.jj* result)
 	{
-		*(void**)result = *(void**)((byte*)self + 4);
+		*(void**)result = *(void**)((byte*)self + 8);
 		return result;
 	}
 
@@ -1540,7 +1540,7 @@ internal partial class Module1
 
 	internal static unsafe std.jo* MapIteratorArrow(std.jj* self)
 	{
-		return (std.jo*)(*(byte**)self + 16);
+		return (std.jo*)(*(byte**)self + 24);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1574,7 +1574,7 @@ internal partial class Module1
 
 	internal static unsafe uint EntryVectorCapacity(std.jg* self)
 	{
-		return (uint)((int)(*(byte**)((byte*)self + 8) - *(byte**)self) / 40);
+		return (uint)((int)(*(byte**)((byte*)self + 16) - *(byte**)self) / 40);
 	}
 
 	internal static unsafe std.js* EntryVectorBegin(std.jg* self, std.js* result)
@@ -1585,7 +1585,7 @@ internal partial class Module1
 
 	internal static unsafe std.js* EntryVectorEnd(std.jg* self, std.js* result)
 	{
-		*(void**)result = *(void**)((byte*)self + 4);
+		*(void**)result = *(void**)((byte*)self + 8);
 		return result;
 	}
 
@@ -1596,7 +1596,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool EntryVectorInside(std.jg* self, LeaderboardEntry* _Ptr)
 	{
-		return _Ptr < *(LeaderboardEntry**)((byte*)self + 4) && *(LeaderboardEntry**)self <= _Ptr;
+		return _Ptr < *(LeaderboardEntry**)((byte*)self + 8) && *(LeaderboardEntry**)self <= _Ptr;
 	}
 
 	internal static unsafe void EntryVectorTidy(std.jg* self)
@@ -1607,9 +1607,9 @@ internal partial class Module1
 			OrphanAll((std._Container_base0*)self);
 			delete(*(void**)vector);
 		}
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 	}
 
 	internal static unsafe void EntryVectorOrphanRange(std.jg* self, LeaderboardEntry* first, LeaderboardEntry* last)
@@ -1619,9 +1619,9 @@ internal partial class Module1
 	internal static unsafe std.jt* EntryVectorValConstruct(std.jt* self, std.jp* _Al)
 	{
 		byte* vector = (byte*)self;
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 		return self;
 	}
 
@@ -1653,12 +1653,12 @@ internal partial class Module1
 
 	internal static unsafe void MapValDestroy(std.jx* self)
 	{
-		delete(*(void**)((byte*)self + 4));
+		delete(*(void**)((byte*)self + 8));
 	}
 
 	internal static unsafe std.aw* MapKey(std.jy._Node* _Pnode)
 	{
-		return (std.aw*)((byte*)_Pnode + 16);
+		return (std.aw*)((byte*)_Pnode + 24);
 	}
 
 	internal static unsafe std.ju* NodeAllocatorConstruct(std.ju* self)
@@ -1682,7 +1682,7 @@ internal partial class Module1
 
 	internal static unsafe std.jo* MapConstIteratorArrow(std.iz* self)
 	{
-		return (std.jo*)(*(byte**)self + 16);
+		return (std.jo*)(*(byte**)self + 24);
 	}
 
 	internal static unsafe std.jy._Node* MapIteratorNode(std.jz* self)
@@ -1708,7 +1708,7 @@ internal partial class Module1
 
 	internal static unsafe uint EntryVectorGrowTo(std.jg* self, uint _Count)
 	{
-		uint capacity = (uint)((int)(*(byte**)((byte*)self + 8) - *(byte**)self) / 40);
+		uint capacity = (uint)((int)(*(byte**)((byte*)self + 16) - *(byte**)self) / 40);
 		uint half = capacity >> 1;
 		uint grown = 107374182u - half < capacity ? 0u : half + capacity;
 		return grown < _Count ? _Count : grown;
@@ -1721,7 +1721,7 @@ internal partial class Module1
 
 	internal static unsafe std.jo* MapNodeValue(std.jy._Node* _Pnode)
 	{
-		return (std.jo*)((byte*)_Pnode + 16);
+		return (std.jo*)((byte*)_Pnode + 24);
 	}
 
 	[SpecialName]
@@ -1773,22 +1773,22 @@ internal partial class Module1
 
 	internal static unsafe std.jy._Node** MapLeftmost(std.ji* self)
 	{
-		return (std.jy._Node**)*(byte**)((byte*)self + 4);
+		return (std.jy._Node**)*(byte**)((byte*)self + 8);
 	}
 
 	internal static unsafe std.jy._Node** MapRoot(std.ji* self)
 	{
-		return (std.jy._Node**)(*(byte**)((byte*)self + 4) + 4);
+		return (std.jy._Node**)(*(byte**)((byte*)self + 8) + 8);
 	}
 
 	internal static unsafe sbyte* NodeColor(std.jy._Node* _Pnode)
 	{
-		return (sbyte*)((byte*)_Pnode + 88);
+		return (sbyte*)((byte*)_Pnode + 104);
 	}
 
 	internal static unsafe sbyte* NodeIsNil(std.jy._Node* _Pnode)
 	{
-		return (sbyte*)((byte*)_Pnode + 89);
+		return (sbyte*)((byte*)_Pnode + 105);
 	}
 
 	internal static unsafe std.jy._Node** NodeLeft(std.jy._Node* _Pnode)
@@ -1798,12 +1798,12 @@ internal partial class Module1
 
 	internal static unsafe std.jy._Node** NodeParent(std.jy._Node* _Pnode)
 	{
-		return (std.jy._Node**)((byte*)_Pnode + 4);
+		return (std.jy._Node**)((byte*)_Pnode + 8);
 	}
 
 	internal static unsafe std.jy._Node** NodeRight(std.jy._Node* _Pnode)
 	{
-		return (std.jy._Node**)((byte*)_Pnode + 8);
+		return (std.jy._Node**)((byte*)_Pnode + 16);
 	}
 
 	internal static unsafe std.jy* TreeValConstruct(std.jy* self, std.ja* _Parg, std.ju* _Al)
@@ -1849,18 +1849,18 @@ internal partial class Module1
 
 	internal static unsafe std.iy* EntryVectorEnd(std.jg* self, std.iy* result)
 	{
-		*(void**)result = *(void**)((byte*)self + 4);
+		*(void**)result = *(void**)((byte*)self + 8);
 		return result;
 	}
 
 	internal static unsafe void MapErase(std.ji* self, std.jy._Node* _Rootnode)
 	{
 		std.jy._Node* node = _Rootnode;
-		while (*((sbyte*)node + 89) == 0)
+		while (*((sbyte*)node + 105) == 0)
 		{
-			MapErase(self, *(std.jy._Node**)((byte*)node + 8));
+			MapErase(self, *(std.jy._Node**)((byte*)node + 16));
 			node = *(std.jy._Node**)node;
-			ara((std.jr*)((byte*)_Rootnode + 16));
+			ara((std.jr*)((byte*)_Rootnode + 24));
 			delete(_Rootnode);
 			_Rootnode = node;
 		}
@@ -1868,7 +1868,7 @@ internal partial class Module1
 
 	internal static unsafe std.jy._Node** MapRightmost(std.ji* self)
 	{
-		return (std.jy._Node**)(*(byte**)((byte*)self + 4) + 8);
+		return (std.jy._Node**)(*(byte**)((byte*)self + 8) + 16);
 	}
 
 	internal static unsafe std.kb* TreeCompConstruct(std.kb* self, std.ja _Parg)
@@ -1987,7 +1987,7 @@ internal partial class Module1
 
 	internal static unsafe uint MapSize(std.ji* self)
 	{
-		return *(uint*)((byte*)self + 8);
+		return *(uint*)((byte*)self + 16);
 	}
 
 	internal static unsafe std.iz* MapConstIteratorConstruct(std.iz* self)
@@ -2320,7 +2320,7 @@ internal partial class Module1
 
 	internal static unsafe void StreamVirtualBaseDestroy(std.la* self)
 	{
-		std.la* virtualBase = (std.la*)((byte*)self + 80);
+		std.la* virtualBase = (std.la*)((byte*)self + 120);
 		baf(virtualBase);
 		IosDestroy((std.dg*)virtualBase);
 	}
@@ -2445,7 +2445,7 @@ internal partial class Module1
 		std.cy* buffer = (std.cy*)self;
 		if (Gptr(buffer) != null && Gptr(buffer) > Eback(buffer))
 		{
-			if (_Meta == -1 || (sbyte)_Meta == *(Gptr(buffer) - 1) || (*(int*)((byte*)self + 64) & 2) == 0)
+			if (_Meta == -1 || (sbyte)_Meta == *(Gptr(buffer) - 1) || (*(int*)((byte*)self + 104) & 2) == 0)
 			{
 				Gbump(buffer, -1);
 				if (_Meta != -1)
@@ -2461,7 +2461,7 @@ internal partial class Module1
 	internal static unsafe int StringBufUnderflow(std.lc* self)
 	{
 		std.cy* buffer = (std.cy*)self;
-		sbyte** seekHigh = (sbyte**)((byte*)self + 60);
+		sbyte** seekHigh = (sbyte**)((byte*)self + 96);
 		if (Gptr(buffer) == null)
 		{
 			return -1;
@@ -2470,7 +2470,7 @@ internal partial class Module1
 		{
 			return (byte)*Gptr(buffer);
 		}
-		if ((*(int*)((byte*)self + 64) & 4) == 0 && Pptr(buffer) != null)
+		if ((*(int*)((byte*)self + 104) & 4) == 0 && Pptr(buffer) != null)
 		{
 			if (Pptr(buffer) > Gptr(buffer) || *seekHigh > Gptr(buffer))
 			{
@@ -2487,7 +2487,7 @@ internal partial class Module1
 
 	internal static unsafe void FileBufLock(std.ld* self)
 	{
-		_iobuf* file = *(_iobuf**)((byte*)self + 84);
+		_iobuf* file = *(_iobuf**)((byte*)self + 136);
 		if (file != null)
 		{
 			_lock_file(file);
@@ -2496,7 +2496,7 @@ internal partial class Module1
 
 	internal static unsafe void FileBufUnlock(std.ld* self)
 	{
-		_iobuf* file = *(_iobuf**)((byte*)self + 84);
+		_iobuf* file = *(_iobuf**)((byte*)self + 136);
 		if (file != null)
 		{
 			_unlock_file(file);
@@ -2514,16 +2514,16 @@ internal partial class Module1
 				return _Meta == -1 ? 0 : _Meta;
 			}
 		}
-		_iobuf* file = *(_iobuf**)((byte*)self + 84);
+		_iobuf* file = *(_iobuf**)((byte*)self + 136);
 		if (file == null || _Meta == -1)
 		{
 			return -1;
 		}
-		if (*(int*)((byte*)self + 68) == 0 && ungetc((byte)_Meta, file) != -1)
+		if (*(int*)((byte*)self + 112) == 0 && ungetc((byte)_Meta, file) != -1)
 		{
 			return _Meta;
 		}
-		sbyte* backBuffer = (sbyte*)((byte*)self + 72);
+		sbyte* backBuffer = (sbyte*)((byte*)self + 120);
 		if (Gptr(buffer) != backBuffer)
 		{
 			*backBuffer = (sbyte)_Meta;
@@ -2535,13 +2535,13 @@ internal partial class Module1
 
 	internal static unsafe std.cy* FileBufSetbuf(std.ld* self, sbyte* _Buffer, long _Count)
 	{
-		_iobuf* file = *(_iobuf**)((byte*)self + 84);
+		_iobuf* file = *(_iobuf**)((byte*)self + 136);
 		if (file != null)
 		{
 			int mode = _Buffer == null && _Count == 0L ? 4 : 0;
 			if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0)
 			{
-				FileBufInit(self, *(_iobuf**)((byte*)self + 84), std.ld._Initfl._Openfl);
+				FileBufInit(self, *(_iobuf**)((byte*)self + 136), std.ld._Initfl._Openfl);
 				return (std.cy*)self;
 			}
 		}
@@ -2553,11 +2553,11 @@ internal partial class Module1
 		std.cx* converter = bck(_Loc);
 		if (AlwaysNoConversion((std.codecvt_base*)converter))
 		{
-			*(std.cx**)((byte*)self + 68) = null;
+			*(std.cx**)((byte*)self + 112) = null;
 		}
 		else
 		{
-			*(std.cx**)((byte*)self + 68) = converter;
+			*(std.cx**)((byte*)self + 112) = converter;
 			StreambufInit((std.cy*)self);
 		}
 	}
@@ -2585,7 +2585,7 @@ internal partial class Module1
 	internal static unsafe void StringBufTidy(std.lc* self)
 	{
 		std.cy* buffer = (std.cy*)self;
-		if ((*(int*)((byte*)self + 64) & 1) != 0)
+		if ((*(int*)((byte*)self + 104) & 1) != 0)
 		{
 			if (Pptr(buffer) != null)
 			{
@@ -2600,14 +2600,14 @@ internal partial class Module1
 		}
 		Setg(buffer, null, null, null);
 		Setp(buffer, null, null);
-		*(int*)((byte*)self + 60) = 0;
-		*(int*)((byte*)self + 64) &= -2;
+		*(long*)((byte*)self + 96) = 0L;
+		*(int*)((byte*)self + 104) &= -2;
 	}
 
 	internal static unsafe std.ld* FileBufClose(std.ld* self)
 	{
 		std.ld* result = self;
-		if (*(_iobuf**)((byte*)self + 84) == null)
+		if (*(_iobuf**)((byte*)self + 136) == null)
 		{
 			result = null;
 		}
@@ -2617,66 +2617,66 @@ internal partial class Module1
 			{
 				result = null;
 			}
-			if (fclose(*(_iobuf**)((byte*)self + 84)) != 0)
+			if (fclose(*(_iobuf**)((byte*)self + 136)) != 0)
 			{
 				result = null;
 			}
 		}
-		*((byte*)self + 80) = 0;
-		*((byte*)self + 73) = 0;
+		*((byte*)self + 128) = 0;
+		*((byte*)self + 121) = 0;
 		StreambufInit((std.cy*)self);
-		*(_iobuf**)((byte*)self + 84) = null;
-		*(int*)((byte*)self + 76) = aax;
-		*(std.cx**)((byte*)self + 68) = null;
+		*(_iobuf**)((byte*)self + 136) = null;
+		*(int*)((byte*)self + 124) = aax;
+		*(std.cx**)((byte*)self + 112) = null;
 		return result;
 	}
 
 	internal static unsafe void FileBufInit(std.ld* self, _iobuf* _File, std.ld._Initfl _Which)
 	{
-		*((byte*)self + 80) = (byte)(_Which == std.ld._Initfl._Openfl ? 1 : 0);
-		*((byte*)self + 73) = 0;
+		*((byte*)self + 128) = (byte)(_Which == std.ld._Initfl._Openfl ? 1 : 0);
+		*((byte*)self + 121) = 0;
 		StreambufInit((std.cy*)self);
 		if (_File != null)
 		{
-			sbyte** next = (sbyte**)((byte*)_File + 8);
-			int* count = (int*)((byte*)_File + 4);
+			sbyte** next = (sbyte**)((byte*)_File + 16);
+			int* count = (int*)((byte*)_File + 8);
 			StreambufInit((std.cy*)self, next, (sbyte**)_File, count, next, (sbyte**)_File, count);
 		}
-		*(_iobuf**)((byte*)self + 84) = _File;
-		*(int*)((byte*)self + 76) = aax;
-		*(std.cx**)((byte*)self + 68) = null;
+		*(_iobuf**)((byte*)self + 136) = _File;
+		*(int*)((byte*)self + 124) = aax;
+		*(std.cx**)((byte*)self + 112) = null;
 	}
 
 	internal static unsafe void FileBufInitCvt(std.ld* self, std.cx* _Newpcvt)
 	{
 		if (AlwaysNoConversion((std.codecvt_base*)_Newpcvt))
 		{
-			*(std.cx**)((byte*)self + 68) = null;
+			*(std.cx**)((byte*)self + 112) = null;
 		}
 		else
 		{
-			*(std.cx**)((byte*)self + 68) = _Newpcvt;
+			*(std.cx**)((byte*)self + 112) = _Newpcvt;
 			StreambufInit((std.cy*)self);
 		}
 	}
 
 	internal static unsafe void FileBufResetBack(std.ld* self)
 	{
-		if ((byte*)Eback((std.cy*)self) == (byte*)self + 72)
+		if ((byte*)Eback((std.cy*)self) == (byte*)self + 120)
 		{
-			sbyte* savedEnd = *(sbyte**)((byte*)self + 64);
-			Setg((std.cy*)self, *(sbyte**)((byte*)self + 60), savedEnd, savedEnd);
+			sbyte* savedEnd = *(sbyte**)((byte*)self + 104);
+			Setg((std.cy*)self, *(sbyte**)((byte*)self + 96), savedEnd, savedEnd);
 		}
 	}
 
 	internal static unsafe void FileBufSetBack(std.ld* self)
 	{
 		std.cy* buffer = (std.cy*)self;
-		sbyte* backBuffer = (sbyte*)((byte*)self + 72);
+		sbyte* backBuffer = (sbyte*)((byte*)self + 120);
 		if (Eback(buffer) != backBuffer)
 		{
-			*(sbyte**)((byte*)self + 60) = Eback(buffer);
-			*(sbyte**)((byte*)self + 64) = Egptr(buffer);
+			*(sbyte**)((byte*)self + 96) = Eback(buffer);
+			*(sbyte**)((byte*)self + 104) = Egptr(buffer);
 		}
 		Setg(buffer, backBuffer, backBuffer, backBuffer + 1);
 	}
@@ -2883,9 +2883,9 @@ internal partial class Module1
 	internal static unsafe std.nm* PointerVectorConstruct(std.nm* self)
 	{
 		byte* vector = (byte*)self;
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 		return self;
 	}
 
@@ -2897,9 +2897,9 @@ internal partial class Module1
 			OrphanAll((std._Container_base0*)self);
 			delete(*(void**)vector);
 		}
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 	}
 
 	internal static unsafe std.nn* PointerVectorBegin(std.nm* self, std.nn* result)
@@ -2910,41 +2910,41 @@ internal partial class Module1
 
 	internal static unsafe std.nn* PointerVectorEnd(std.nm* self, std.nn* result)
 	{
-		*(void**)result = *(void**)((byte*)self + 4);
+		*(void**)result = *(void**)((byte*)self + 8);
 		return result;
 	}
 
 	internal static unsafe void PointerVectorPushBack(std.nm* self, sbyte** _Val)
 	{
 		byte* vector = (byte*)self;
-		sbyte** last = *(sbyte***)(vector + 4);
+		sbyte** last = *(sbyte***)(vector + 8);
 		if (_Val < last && *(sbyte***)vector <= _Val)
 		{
-			long index = ((byte*)_Val - *(byte**)vector) >> 2;
-			if (last == *(sbyte***)(vector + 8))
+			long index = ((byte*)_Val - *(byte**)vector) >> 3;
+			if (last == *(sbyte***)(vector + 16))
 			{
 				bhg(self, 1u);
 			}
-			sbyte** source = (sbyte**)(*(byte**)vector + index * 4);
-			sbyte** dest = *(sbyte***)(vector + 4);
+			sbyte** source = (sbyte**)(*(byte**)vector + index * 8);
+			sbyte** dest = *(sbyte***)(vector + 8);
 			if (dest != null)
 			{
 				*dest = *source;
 			}
-			*(byte**)(vector + 4) += 4;
+			*(byte**)(vector + 8) += 8;
 		}
 		else
 		{
-			if (last == *(sbyte***)(vector + 8))
+			if (last == *(sbyte***)(vector + 16))
 			{
 				bhg(self, 1u);
 			}
-			sbyte** dest = *(sbyte***)(vector + 4);
+			sbyte** dest = *(sbyte***)(vector + 8);
 			if (dest != null)
 			{
 				*dest = *_Val;
 			}
-			*(byte**)(vector + 4) += 4;
+			*(byte**)(vector + 8) += 8;
 		}
 	}
 
@@ -2955,7 +2955,7 @@ internal partial class Module1
 
 	internal static unsafe std.nn* PointerIteratorIncrement(std.nn* self)
 	{
-		*(byte**)self += 4;
+		*(byte**)self += 8;
 		return self;
 	}
 
@@ -2968,7 +2968,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool PointerVectorInside(std.nm* self, sbyte** _Ptr)
 	{
-		return _Ptr < *(sbyte***)((byte*)self + 4) && *(sbyte***)self <= _Ptr;
+		return _Ptr < *(sbyte***)((byte*)self + 8) && *(sbyte***)self <= _Ptr;
 	}
 
 	internal static unsafe void PointerVectorTidy(std.nm* self)
@@ -2979,9 +2979,9 @@ internal partial class Module1
 			OrphanAll((std._Container_base0*)self);
 			delete(*(void**)vector);
 		}
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 	}
 
 	internal static unsafe void PointerVectorOrphanRange(std.nm* self, sbyte** first, sbyte** last)
@@ -2991,9 +2991,9 @@ internal partial class Module1
 	internal static unsafe std.nr* PointerVectorValConstruct(std.nr* self, std.np* _Al)
 	{
 		byte* vector = (byte*)self;
-		*(int*)vector = 0;
-		*(int*)(vector + 4) = 0;
-		*(int*)(vector + 8) = 0;
+		*(long*)vector = 0L;
+		*(long*)(vector + 8) = 0L;
+		*(long*)(vector + 16) = 0L;
 		return self;
 	}
 
@@ -3025,7 +3025,7 @@ internal partial class Module1
 
 	internal static unsafe std.no* PointerConstIteratorIncrement(std.no* self)
 	{
-		*(byte**)self += 4;
+		*(byte**)self += 8;
 		return self;
 	}
 
@@ -3037,12 +3037,12 @@ internal partial class Module1
 
 	internal static unsafe uint PointerVectorCapacity(std.nm* self)
 	{
-		return (uint)((*(byte**)((byte*)self + 8) - *(byte**)self) >> 2);
+		return (uint)((*(byte**)((byte*)self + 16) - *(byte**)self) >> 3);
 	}
 
 	internal static unsafe uint PointerVectorSize(std.nm* self)
 	{
-		return (uint)((*(byte**)((byte*)self + 4) - *(byte**)self) >> 2);
+		return (uint)((*(byte**)((byte*)self + 8) - *(byte**)self) >> 3);
 	}
 
 	internal static unsafe uint PointerVectorMaxSize(std.nm* self)
@@ -3056,7 +3056,7 @@ internal partial class Module1
 
 	internal static unsafe uint PointerVectorGrowTo(std.nm* self, uint _Count)
 	{
-		uint capacity = (uint)((*(byte**)((byte*)self + 8) - *(byte**)self) >> 2);
+		uint capacity = (uint)((*(byte**)((byte*)self + 16) - *(byte**)self) >> 3);
 		uint half = capacity >> 1;
 		uint grown = 1073741823u - half < capacity ? 0u : half + capacity;
 		return grown < _Count ? _Count : grown;
@@ -3479,7 +3479,7 @@ internal partial class Module1
 	internal static unsafe std._Fac_node* FacNodeConstruct(std._Fac_node* self, std._Fac_node* _Nextarg, std.locale.facet* _Facptrarg)
 	{
 		*(std._Fac_node**)self = _Nextarg;
-		*(std.locale.facet**)((byte*)self + 4) = _Facptrarg;
+		*(std.locale.facet**)((byte*)self + 8) = _Facptrarg;
 		return self;
 	}
 
@@ -3541,11 +3541,11 @@ internal partial class Module1
 
 	internal static unsafe void AddFacetNode(std.locale.facet* self)
 	{
-		std._Fac_node* node = (std._Fac_node*)@new(8u);
+		std._Fac_node* node = (std._Fac_node*)@new(16u);
 		if (node != null)
 		{
 			*(std._Fac_node**)node = aiz;
-			*(std.locale.facet**)((byte*)node + 4) = self;
+			*(std.locale.facet**)((byte*)node + 8) = self;
 		}
 		aiz = node;
 	}
@@ -3680,12 +3680,12 @@ internal partial class Module1
 					delegate*<void>* begin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
 					delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
 					int usedBytes = (int)((byte*)end - (byte*)begin);
-					if (*__pexit_list_size - 1u < (uint)usedBytes >> 2)
+					if (*__pexit_list_size - 1u < (uint)usedBytes >> 3)
 					{
 						try
 						{
-							uint sizeBytes = *__pexit_list_size * 4u;
-							uint growBytes = sizeBytes < 2048u ? sizeBytes : 2048u;
+							uint sizeBytes = *__pexit_list_size * 8u;
+							uint growBytes = sizeBytes < 4096u ? sizeBytes : 4096u;
 							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(sizeBytes + growBytes)));
 							end = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
 							begin = (delegate*<void>*)grown.ToPointer();
@@ -3694,14 +3694,14 @@ internal partial class Module1
 						}
 						catch (OutOfMemoryException)
 						{
-							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4u + 8u)));
+							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 8u + 32u)));
 							end = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
 							begin = (delegate*<void>*)grown.ToPointer();
 							*__pexit_list_size += 4u;
 						}
 					}
 					*end = func;
-					end = (delegate*<void>*)((byte*)end + 4);
+					end = (delegate*<void>*)((byte*)end + 8);
 					added = func;
 					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(begin);
 					*__ponexitend_e = (delegate*<void>*)EncodePointer(end);
@@ -3729,7 +3729,7 @@ internal partial class Module1
 		int result = 0;
 		if (AddLockRefAndCheck())
 		{
-			IntPtr list = Marshal.AllocHGlobal(128);
+			IntPtr list = Marshal.AllocHGlobal(256);
 			ajb = (delegate*<void>*)EncodePointer(list.ToPointer());
 			ajc = ajb;
 			aja = 32u;
@@ -3744,7 +3744,7 @@ internal partial class Module1
 	{
 		if (AddLockRefAndCheck())
 		{
-			IntPtr list = Marshal.AllocHGlobal(128);
+			IntPtr list = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(list.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
