@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal static unsafe void bcw(SteamCore* self, GamepadTextInputDismissed_t* pParam)
+	{
+		self->m_bSubmitted = pParam->m_bSubmitted;
+		self->m_unSubmittedTextLen = pParam->m_unSubmittedTextLen;
+	}
+
+	internal static unsafe void apd(SteamThing* self)
+	{
+		CallResultCancel((jn*)self);
+	}
+
+	internal static unsafe void ayp(SteamCore* self)
+	{
+		byte* callback = (byte*)self + 556;
+		if ((callback[4] & 1) != 0)
+		{
+			SteamAPI_UnregisterCallback((CCallbackBase*)callback);
+		}
+	}
+}
