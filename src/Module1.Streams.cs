@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal static int aax;
+
+	internal unsafe static std.locale.facet* codecvtPsave;
+
+	internal static unsafe std.cx* bck(std.locale* _Loc)
+	{
+		LockitEnter(0);
+		try
+		{
+			std.locale.facet* facet = codecvtPsave;
+			if (facet == null)
+			{
+				GetNarrowCodecvtCategory(&facet, _Loc);
+				codecvtPsave = facet;
+				FacetIncref(facet);
+				FacetRegister(facet);
+			}
+			return (std.cx*)facet;
+		}
+		finally
+		{
+			LockitLeave(0);
+		}
+	}
+
+	internal static unsafe bool bbl(std.ld* self)
+	{
+		std.cx* converter = *(std.cx**)((byte*)self + 112);
+		if (converter == null || *((byte*)self + 121) == 0)
+		{
+			return true;
+		}
+		sbyte* text = stackalloc sbyte[8];
+		while (true)
+		{
+			sbyte* dest;
+			int result = NarrowCodecvtUnshift(converter, (int*)((byte*)self + 124), text, text + 8, &dest);
+			if (result == 3)
+			{
+				return true;
+			}
+			if (result > 1)
+			{
+				return false;
+			}
+			if (result == 0)
+			{
+				*((byte*)self + 121) = 0;
+			}
+			uint count = (uint)(dest - text);
+			if (count != 0u && fwrite(text, 1u, count, *(_iobuf**)((byte*)self + 136)) != count)
+			{
+				return false;
+			}
+			if (*((byte*)self + 121) == 0)
+			{
+				return true;
+			}
+			if (count == 0u)
+			{
+				return false;
+			}
+		}
+	}
+
+	internal static unsafe void baf(std.la* self)
+	{
+		std.lc* buffer = (std.lc*)((byte*)self - 112);
+		StringBufTidy(buffer);
+		StreambufDestroy((std.cy*)buffer);
+	}
+}
