@@ -1,6 +1,3 @@
-using System;
-using System.Runtime.InteropServices;
-
 internal partial class Module1
 {
 	internal unsafe static std._Fac_node* aiz;

@@ -1,6 +1,3 @@
-using System;
-using System.Runtime.InteropServices;
-
 internal partial class Module1
 {
 	internal static unsafe void bcw(SteamCore* self, GamepadTextInputDismissed_t* pParam)

@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.InteropServices;
 
 internal partial class Module1
@@ -28,6 +27,7 @@ internal partial class Module1
 		}
 	}
 
+	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool bbl(std.ld* self)
 	{
 		std.cx* converter = *(std.cx**)((byte*)self + 112);
@@ -36,36 +36,14 @@ internal partial class Module1
 			return true;
 		}
 		sbyte* text = stackalloc sbyte[8];
-		while (true)
+		sbyte* dest;
+		int result = NarrowCodecvtUnshift(converter, (int*)((byte*)self + 124), text, text + 8, &dest);
+		if (result == 0)
 		{
-			sbyte* dest;
-			int result = NarrowCodecvtUnshift(converter, (int*)((byte*)self + 124), text, text + 8, &dest);
-			if (result == 3)
-			{
-				return true;
-			}
-			if (result > 1)
-			{
-				return false;
-			}
-			if (result == 0)
-			{
-				*((byte*)self + 121) = 0;
-			}
-			uint count = (uint)(dest - text);
-			if (count != 0u && fwrite(text, 1u, count, *(_iobuf**)((byte*)self + 136)) != count)
-			{
-				return false;
-			}
-			if (*((byte*)self + 121) == 0)
-			{
-				return true;
-			}
-			if (count == 0u)
-			{
-				return false;
-			}
+			*((byte*)self + 121) = 0;
 		}
+		uint count = (uint)(dest - text);
+		return result == 3 || result == 0 && fwrite(text, 1u, count, *(_iobuf**)((byte*)self + 136)) == count;
 	}
 
 	internal static unsafe void baf(std.la* self)
