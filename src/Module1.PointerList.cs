@@ -1,6 +1,3 @@
-using System;
-using System.Runtime.InteropServices;
-
 internal partial class Module1
 {
 	internal static unsafe void bhg(std.nm* self, uint _Count)
