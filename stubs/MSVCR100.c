@@ -63,6 +63,10 @@ int UngetChar(int c, iobuf *stream)
 
 int SetBuffer(iobuf *stream, char *buf, int mode, unsigned int size)
 {
+	if (__fwriting(stream->file))
+		fflush(stream->file);
+	else
+		__fpurge(stream->file);
 	return _IO_setvbuf(stream->file, buf, mode == 4 ? _IONBF : mode == 0 ? _IOFBF : -1, size);
 }
 

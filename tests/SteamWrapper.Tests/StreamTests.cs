@@ -89,12 +89,13 @@ public unsafe class StreamTests
 		Assert.Equal(1, *((byte*)fb + 128));
 		Assert.Equal('q', Module1.FileBufPbackfail(fb, 'q'));
 		Assert.Equal('q', fgetc(file));
-		Assert.Equal('x', fgetc(file));
+		Assert.Equal('q', Module1.FileBufPbackfail(fb, 'q'));
 		std.locale loc;
 		Module1.LocaleConstruct(&loc);
 		Module1.FileBufImbue(fb, &loc);
 		Assert.True(*(void**)((byte*)fb + 112) == null);
 		Assert.True(Module1.FileBufSetbuf(fb, null, 0L) == b);
+		Assert.Equal('x', fgetc(file));
 		Assert.Equal(1u, (uint)__fbufsize(file));
 		Assert.True(Module1.FileBufClose(fb) == fb);
 		Assert.True(*(void**)((byte*)fb + 136) == null);
