@@ -1330,7 +1330,7 @@ internal partial class Module1
 
 	internal static unsafe void OnScoreUploaded(SteamThing* self, LeaderboardScoreUploaded_t* pScoreUploadedResult, [MarshalAs(UnmanagedType.U1)] bool bIOFailure)
 	{
-		if (*(byte*)pScoreUploadedResult == 0)
+		if (bIOFailure || *(byte*)pScoreUploadedResult == 0)
 		{
 			*((byte*)self + 177) = 1;
 		}

@@ -94,6 +94,10 @@ public unsafe class SteamTests
 		Module1.OnScoreUploaded((SteamThing*)thing, (LeaderboardScoreUploaded_t*)uploaded, false);
 		Assert.True(Module1.ScoreUploadFinished((SteamThing*)thing));
 		Assert.False(Module1.ScoreUploadFailed((SteamThing*)thing));
+		thing[176] = 0;
+		Module1.OnScoreUploaded((SteamThing*)thing, (LeaderboardScoreUploaded_t*)uploaded, true);
+		Assert.True(Module1.ScoreUploadFinished((SteamThing*)thing));
+		Assert.True(Module1.ScoreUploadFailed((SteamThing*)thing));
 		*(ulong*)(thing + 16) = 99ul;
 		Module1.SteamAPI_RegisterCallResult((CCallbackBase*)thing, 99ul);
 		Module1.SteamThingScalarDelete((SteamThing*)thing, 1u);
