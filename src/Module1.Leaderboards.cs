@@ -73,23 +73,23 @@ internal partial class Module1
 	internal static unsafe void ara(std.jr* self)
 	{
 		LeaderboardDestroy((Leaderboard*)((byte*)self + 32));
-		StringDestroy((std.aw*)self);
+		StringDestroy((std.basic_string*)self);
 	}
 
-	internal static unsafe std.jr* aso(std.jr* self, std.aw* _Val1, Leaderboard* _Val2)
+	internal static unsafe std.jr* aso(std.jr* self, std.basic_string* _Val1, Leaderboard* _Val2)
 	{
-		StringConstruct((std.aw*)self, _Val1);
+		StringConstruct((std.basic_string*)self, _Val1);
 		LeaderboardConstruct((Leaderboard*)((byte*)self + 32), _Val2);
 		return self;
 	}
 
-	internal static unsafe std.jr* bpq(std.jr* self, std.aw* _Val1, Leaderboard* _Val2)
+	internal static unsafe std.jr* bpq(std.jr* self, std.basic_string* _Val1, Leaderboard* _Val2)
 	{
 		aso(self, _Val1, _Val2);
 		return self;
 	}
 
-	internal static unsafe std.jy._Node* asj(std.ji* self, std.aw* _Keyval)
+	internal static unsafe std.jy._Node* asj(std.ji* self, std.basic_string* _Keyval)
 	{
 		std.jy._Node* head = *(std.jy._Node**)((byte*)self + 8);
 		std.jy._Node* node = *MapRoot(self);
@@ -157,7 +157,7 @@ internal partial class Module1
 	internal static unsafe std.jj* avi(std.ji* self, std.jj* result, std.iz _Where, std.jy._Node* _Node)
 	{
 		std.jy._Node* head = *(std.jy._Node**)((byte*)self + 8);
-		std.aw* key = MapKey(_Node);
+		std.basic_string* key = MapKey(_Node);
 		std.jy._Node* tryNode = *MapRoot(self);
 		std.jy._Node* whereNode = head;
 		std.jy._Node* lower = null;

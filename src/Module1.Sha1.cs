@@ -3,7 +3,7 @@ internal partial class Module1
 	internal static unsafe SHA1* Sha1Construct(SHA1* self)
 	{
 		uint* digest = (uint*)self;
-		StringConstruct((std.aw*)((byte*)self + 20));
+		StringConstruct((std.basic_string*)((byte*)self + 20));
 		digest[0] = 1732584193u;
 		digest[1] = 4023233417u;
 		digest[2] = 2562383102u;
@@ -59,7 +59,7 @@ internal partial class Module1
 
 	internal static unsafe void Sha1Update(SHA1* self, sbyte* data, uint count)
 	{
-		std.aw* buffer = (std.aw*)((byte*)self + 20);
+		std.basic_string* buffer = (std.basic_string*)((byte*)self + 20);
 		uint* block = stackalloc uint[16];
 		while (count > 0u)
 		{
@@ -68,25 +68,25 @@ internal partial class Module1
 			{
 				part = count;
 			}
-			ami(buffer, data, part);
+			StringAppend(buffer, data, part);
 			data += part;
 			count -= part;
 			if (StringSize(buffer) == 64u)
 			{
 				Sha1BufferToBlock(buffer, block);
 				Sha1Transform(self, block);
-				ane(buffer, 0u, 64u);
+				StringErase(buffer, 0u, 64u);
 			}
 		}
 	}
 
-	internal static unsafe void Sha1Final(SHA1* self, std.aw* result)
+	internal static unsafe void Sha1Final(SHA1* self, std.basic_string* result)
 	{
-		std.aw* buffer = (std.aw*)((byte*)self + 20);
+		std.basic_string* buffer = (std.basic_string*)((byte*)self + 20);
 		uint size = StringSize(buffer);
 		ulong bits = (*(ulong*)((byte*)self + 48) * 64uL + size) * 8uL;
-		ami(buffer, 1u, (sbyte)(-128));
-		ami(buffer, 63u - size, (sbyte)0);
+		StringAppend(buffer, 1u, (sbyte)(-128));
+		StringAppend(buffer, 63u - size, (sbyte)0);
 		uint* block = stackalloc uint[16];
 		Sha1BufferToBlock(buffer, block);
 		if (size + 1u > 56u)
@@ -104,7 +104,7 @@ internal partial class Module1
 		for (int index = 0; index < 40; index++)
 		{
 			uint nibble = digest[index >> 3] >> (28 - 4 * (index & 7)) & 15u;
-			ami(result, 1u, (sbyte)(nibble < 10u ? 48u + nibble : 87u + nibble));
+			StringAppend(result, 1u, (sbyte)(nibble < 10u ? 48u + nibble : 87u + nibble));
 		}
 		Sha1Destroy(self);
 		Sha1Construct(self);

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringGrow(std.aw* self, uint _Newsize)
+	internal static unsafe bool StringGrow(std.basic_string* self, uint _Newsize)
 	{
 		byte* str = (byte*)self;
 		uint capacity = *(uint*)(str + 20);
@@ -33,19 +33,19 @@ internal partial class Module1
 		return _Newsize > 0u;
 	}
 
-	internal static unsafe void StringEos(std.aw* self, uint _Newsize)
+	internal static unsafe void StringEos(std.basic_string* self, uint _Newsize)
 	{
 		*(uint*)((byte*)self + 16) = _Newsize;
 		sbyte* data = *(uint*)((byte*)self + 20) >= 16u ? *(sbyte**)self : (sbyte*)self;
 		data[_Newsize] = 0;
 	}
 
-	internal static unsafe std.aw* amg(std.aw* self, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* StringAssign(std.basic_string* self, sbyte* _Ptr, uint _Count)
 	{
 		sbyte* data = *(uint*)((byte*)self + 20) >= 16u ? *(sbyte**)self : (sbyte*)self;
 		if (StringInside(self, _Ptr))
 		{
-			return amg(self, self, (uint)(_Ptr - data), _Count);
+			return StringAssign(self, self, (uint)(_Ptr - data), _Count);
 		}
 		if (StringGrow(self, _Count))
 		{
@@ -56,7 +56,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* amg(std.aw* self, std.aw* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.basic_string* StringAssign(std.basic_string* self, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		uint num = *(uint*)((byte*)_Right + 16) - _Roff;
 		if (_Count < num)
@@ -73,7 +73,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* amg(std.aw* self, uint _Count, sbyte _Ch)
+	internal static unsafe std.basic_string* StringAssign(std.basic_string* self, uint _Count, sbyte _Ch)
 	{
 		if (StringGrow(self, _Count))
 		{
@@ -87,12 +87,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* ami(std.aw* self, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* StringAppend(std.basic_string* self, sbyte* _Ptr, uint _Count)
 	{
 		sbyte* data = *(uint*)((byte*)self + 20) >= 16u ? *(sbyte**)self : (sbyte*)self;
 		if (StringInside(self, _Ptr))
 		{
-			return ami(self, self, (uint)(_Ptr - data), _Count);
+			return StringAppend(self, self, (uint)(_Ptr - data), _Count);
 		}
 		uint size = *(uint*)((byte*)self + 16);
 		if (_Count > 0u && StringGrow(self, size + _Count))
@@ -104,7 +104,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* ami(std.aw* self, std.aw* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.basic_string* StringAppend(std.basic_string* self, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		uint num = *(uint*)((byte*)_Right + 16) - _Roff;
 		if (num < _Count)
@@ -122,7 +122,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* ami(std.aw* self, uint _Count, sbyte _Ch)
+	internal static unsafe std.basic_string* StringAppend(std.basic_string* self, uint _Count, sbyte _Ch)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (_Count > 0u && StringGrow(self, size + _Count))
@@ -137,7 +137,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* ane(std.aw* self, uint _Off, uint _Count)
+	internal static unsafe std.basic_string* StringErase(std.basic_string* self, uint _Off, uint _Count)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (size - _Off < _Count)
@@ -153,7 +153,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* bcl(std.aw* self, uint _Off, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* StringInsert(std.basic_string* self, uint _Off, sbyte* _Ptr, uint _Count)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		sbyte* data = *(uint*)((byte*)self + 20) >= 16u ? *(sbyte**)self : (sbyte*)self;
@@ -182,7 +182,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe int aqc(std.aw* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	internal static unsafe int StringCompare(std.basic_string* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (size - _Off < _N0)
@@ -206,7 +206,7 @@ internal partial class Module1
 			{
 				newres = capacity + capacity / 2u;
 			}
-			char* ptr = aor(newres + 1u, null);
+			char* ptr = AllocateWideChars(newres + 1u, null);
 			char* data = capacity >= 8u ? *(char**)self : (char*)self;
 			uint size = *(uint*)(str + 16);
 			WideTraitsMove(ptr, data, size);
@@ -225,7 +225,7 @@ internal partial class Module1
 		return _Newsize > 0u;
 	}
 
-	internal static unsafe std.ax* amp(std.ax* self, std.ax* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.ax* WideStringAssign(std.ax* self, std.ax* _Right, uint _Roff, uint _Count)
 	{
 		uint num = *(uint*)((byte*)_Right + 16) - _Roff;
 		if (_Count < num)
@@ -242,12 +242,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.ax* amp(std.ax* self, char* _Ptr, uint _Count)
+	internal static unsafe std.ax* WideStringAssign(std.ax* self, char* _Ptr, uint _Count)
 	{
 		char* data = *(uint*)((byte*)self + 20) >= 8u ? *(char**)self : (char*)self;
 		if (WideStringInside(self, _Ptr))
 		{
-			return amp(self, self, (uint)(_Ptr - data), _Count);
+			return WideStringAssign(self, self, (uint)(_Ptr - data), _Count);
 		}
 		if (WideStringGrow(self, _Count))
 		{
@@ -258,7 +258,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe char* aor(uint _Count, char* _Ptr)
+	internal static unsafe char* AllocateWideChars(uint _Count, char* _Ptr)
 	{
 		return (char*)@new(_Count * 2u);
 	}

@@ -794,7 +794,7 @@ internal partial class Module1
 		bcw((SteamCore*)((byte*)self - 556), (GamepadTextInputDismissed_t*)pvParam);
 	}
 
-	internal static unsafe std.aw* StringConstruct(std.aw* self)
+	internal static unsafe std.basic_string* StringConstruct(std.basic_string* self)
 	{
 		byte* str = (byte*)self;
 		*(int*)(str + 20) = 15;
@@ -803,17 +803,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* StringConstruct(std.aw* self, sbyte* _Ptr)
+	internal static unsafe std.basic_string* StringConstruct(std.basic_string* self, sbyte* _Ptr)
 	{
 		byte* str = (byte*)self;
 		*(int*)(str + 20) = 15;
 		*(int*)(str + 16) = 0;
 		*str = 0;
-		amg(self, _Ptr, NarrowTraitsLength(_Ptr));
+		StringAssign(self, _Ptr, NarrowTraitsLength(_Ptr));
 		return self;
 	}
 
-	internal static unsafe std.aw* StringMoveConstruct(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringMoveConstruct(std.basic_string* self, std.basic_string* _Right)
 	{
 		byte* str = (byte*)self;
 		*(int*)(str + 20) = 15;
@@ -823,7 +823,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void StringDestroy(std.aw* self)
+	internal static unsafe void StringDestroy(std.basic_string* self)
 	{
 		byte* str = (byte*)self;
 		if (*(uint*)(str + 20) >= 16u)
@@ -835,7 +835,7 @@ internal partial class Module1
 		*str = 0;
 	}
 
-	internal static unsafe uint StringSize(std.aw* self)
+	internal static unsafe uint StringSize(std.basic_string* self)
 	{
 		return *(uint*)((byte*)self + 16);
 	}
@@ -847,7 +847,7 @@ internal partial class Module1
 		*(int*)(str + 20) = 7;
 		*(int*)(str + 16) = 0;
 		*(short*)str = 0;
-		amp(self, _Right, 0u, uint.MaxValue);
+		WideStringAssign(self, _Right, 0u, uint.MaxValue);
 		return self;
 	}
 
@@ -929,17 +929,17 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe std.aw* StringConstruct(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringConstruct(std.basic_string* self, std.basic_string* _Right)
 	{
 		byte* str = (byte*)self;
 		*(int*)(str + 20) = 15;
 		*(int*)(str + 16) = 0;
 		*str = 0;
-		amg(self, _Right, 0u, uint.MaxValue);
+		StringAssign(self, _Right, 0u, uint.MaxValue);
 		return self;
 	}
 
-	internal static unsafe std.aw* StringAssign(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringAssign(std.basic_string* self, std.basic_string* _Right)
 	{
 		if (self != _Right)
 		{
@@ -969,17 +969,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* StringAssignOperator(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringAssignOperator(std.basic_string* self, std.basic_string* _Right)
 	{
-		return amg(self, _Right, 0u, uint.MaxValue);
+		return StringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal static unsafe std.aw* StringAssign(std.aw* self, sbyte* _Ptr)
+	internal static unsafe std.basic_string* StringAssign(std.basic_string* self, sbyte* _Ptr)
 	{
-		return amg(self, _Ptr, NarrowTraitsLength(_Ptr));
+		return StringAssign(self, _Ptr, NarrowTraitsLength(_Ptr));
 	}
 
-	internal static unsafe std.ex* StringBegin(std.aw* self, std.ex* result)
+	internal static unsafe std.ex* StringBegin(std.basic_string* self, std.ex* result)
 	{
 		sbyte* data = *(uint*)((byte*)self + 20) >= 16u ? *(sbyte**)self : (sbyte*)self;
 		*(sbyte**)result = data;
@@ -1047,7 +1047,7 @@ internal partial class Module1
 
 	internal static unsafe std.ax* WideStringAssignOperator(std.ax* self, std.ax* _Right)
 	{
-		return amp(self, _Right, 0u, uint.MaxValue);
+		return WideStringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
 	internal static unsafe std.ez* WideStringBegin(std.ax* self, std.ez* result)
@@ -1092,12 +1092,12 @@ internal partial class Module1
 		return *(char**)self;
 	}
 
-	internal static unsafe std.aw* StringCopyAssign(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringCopyAssign(std.basic_string* self, std.basic_string* _Right)
 	{
-		return amg(self, _Right, 0u, uint.MaxValue);
+		return StringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal static unsafe std.et* StringGetAllocator(std.aw* self, std.et* result)
+	internal static unsafe std.et* StringGetAllocator(std.basic_string* self, std.et* result)
 	{
 		return result;
 	}
@@ -1109,7 +1109,7 @@ internal partial class Module1
 
 	internal static unsafe std.ax* WideStringCopyAssign(std.ax* self, std.ax* _Right)
 	{
-		return amp(self, _Right, 0u, uint.MaxValue);
+		return WideStringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
 	internal static unsafe std.ev* WideStringGetAllocator(std.ax* self, std.ev* result)
@@ -1177,13 +1177,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe uint StringMaxSize(std.aw* self)
+	internal static unsafe uint StringMaxSize(std.basic_string* self)
 	{
 		return 4294967294u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringInside(std.aw* self, sbyte* _Ptr)
+	internal static unsafe bool StringInside(std.basic_string* self, sbyte* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -1220,7 +1220,7 @@ internal partial class Module1
 
 	internal static unsafe char* WideAllocatorAllocate(std.ev* self, uint _Count)
 	{
-		return aor(_Count, null);
+		return AllocateWideChars(_Count, null);
 	}
 
 	internal static unsafe uint WideAllocatorMaxSize(std.ev* self)
@@ -1233,7 +1233,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.aw* MoveString(std.aw* _Arg)
+	internal static unsafe std.basic_string* MoveString(std.basic_string* _Arg)
 	{
 		return _Arg;
 	}
@@ -1399,34 +1399,34 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe uint StringLength(std.aw* self)
+	internal static unsafe uint StringLength(std.basic_string* self)
 	{
 		return *(uint*)((byte*)self + 16);
 	}
 
-	internal static unsafe void StringResize(std.aw* self, uint _Newsize)
+	internal static unsafe void StringResize(std.basic_string* self, uint _Newsize)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (_Newsize <= size)
 		{
-			ane(self, _Newsize, uint.MaxValue);
+			StringErase(self, _Newsize, uint.MaxValue);
 		}
 		else
 		{
-			ami(self, _Newsize - size, (sbyte)0);
+			StringAppend(self, _Newsize - size, (sbyte)0);
 		}
 	}
 
-	internal static unsafe int StringCompare(std.aw* self, std.aw* _Right)
+	internal static unsafe int StringCompare(std.basic_string* self, std.basic_string* _Right)
 	{
 		uint rightSize = *(uint*)((byte*)_Right + 16);
 		sbyte* rightData = *(uint*)((byte*)_Right + 20) >= 16u ? *(sbyte**)_Right : (sbyte*)_Right;
-		return aqc(self, 0u, *(uint*)((byte*)self + 16), rightData, rightSize);
+		return StringCompare(self, 0u, *(uint*)((byte*)self + 16), rightData, rightSize);
 	}
 
-	internal static unsafe int StringCompare(std.aw* self, sbyte* _Ptr)
+	internal static unsafe int StringCompare(std.basic_string* self, sbyte* _Ptr)
 	{
-		return aqc(self, 0u, *(uint*)((byte*)self + 16), _Ptr, NarrowTraitsLength(_Ptr));
+		return StringCompare(self, 0u, *(uint*)((byte*)self + 16), _Ptr, NarrowTraitsLength(_Ptr));
 	}
 
 	internal static unsafe std.jg* EntryVectorConstruct(std.jg* self)
@@ -1554,21 +1554,21 @@ internal partial class Module1
 		ara((std.jr*)self);
 	}
 
-	internal static unsafe std.aw* StringAppendOperator(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringAppendOperator(std.basic_string* self, std.basic_string* _Right)
 	{
-		return ami(self, _Right, 0u, uint.MaxValue);
+		return StringAppend(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal static unsafe void StringResize(std.aw* self, uint _Newsize, sbyte _Ch)
+	internal static unsafe void StringResize(std.basic_string* self, uint _Newsize, sbyte _Ch)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (_Newsize <= size)
 		{
-			ane(self, _Newsize, uint.MaxValue);
+			StringErase(self, _Newsize, uint.MaxValue);
 		}
 		else
 		{
-			ami(self, _Newsize - size, _Ch);
+			StringAppend(self, _Newsize - size, _Ch);
 		}
 	}
 
@@ -1645,7 +1645,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal static unsafe std.jj* MapFind(std.ji* self, std.jj* result, std.aw* _Keyval)
+	internal static unsafe std.jj* MapFind(std.ji* self, std.jj* result, std.basic_string* _Keyval)
 	{
 		*(std.jy._Node**)result = asj(self, _Keyval);
 		return result;
@@ -1656,9 +1656,9 @@ internal partial class Module1
 		delete(*(void**)((byte*)self + 8));
 	}
 
-	internal static unsafe std.aw* MapKey(std.jy._Node* _Pnode)
+	internal static unsafe std.basic_string* MapKey(std.jy._Node* _Pnode)
 	{
-		return (std.aw*)((byte*)_Pnode + 24);
+		return (std.basic_string*)((byte*)_Pnode + 24);
 	}
 
 	internal static unsafe std.ju* NodeAllocatorConstruct(std.ju* self)
@@ -1667,11 +1667,11 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool KeyCompare(std.ja* self, std.aw* _Left, std.aw* _Right)
+	internal static unsafe bool KeyCompare(std.ja* self, std.basic_string* _Left, std.basic_string* _Right)
 	{
 		uint rightSize = *(uint*)((byte*)_Right + 16);
 		sbyte* rightData = *(uint*)((byte*)_Right + 20) >= 16u ? *(sbyte**)_Right : (sbyte*)_Right;
-		return aqc(_Left, 0u, *(uint*)((byte*)_Left + 16), rightData, rightSize) < 0;
+		return StringCompare(_Left, 0u, *(uint*)((byte*)_Left + 16), rightData, rightSize) < 0;
 	}
 
 	internal static unsafe std.jj* MapIteratorConstruct(std.jj* self, std.jy._Node* _Pnode, std.jx* _Plist)
@@ -1690,15 +1690,15 @@ internal partial class Module1
 		return *(std.jy._Node**)self;
 	}
 
-	internal static unsafe std.jo* PairConstruct(std.jo* self, std.aw* _Val1, Leaderboard* _Val2)
+	internal static unsafe std.jo* PairConstruct(std.jo* self, std.basic_string* _Val1, Leaderboard* _Val2)
 	{
 		aso((std.jr*)self, _Val1, _Val2);
 		return self;
 	}
 
-	internal static unsafe std.aw* StringAppend(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringAppend(std.basic_string* self, std.basic_string* _Right)
 	{
-		return ami(self, _Right, 0u, uint.MaxValue);
+		return StringAppend(self, _Right, 0u, uint.MaxValue);
 	}
 
 	internal static unsafe uint EntryVectorMaxSize(std.jg* self)
@@ -1887,9 +1887,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringEquals(std.aw* _Left, sbyte* _Right)
+	internal static unsafe bool StringEquals(std.basic_string* _Left, sbyte* _Right)
 	{
-		return aqc(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, NarrowTraitsLength(_Right)) == 0;
+		return StringCompare(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, NarrowTraitsLength(_Right)) == 0;
 	}
 
 	internal static unsafe LeaderboardEntry* EntryValue(LeaderboardEntry* _Val)
@@ -1918,17 +1918,17 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.aw* PairKey(std.jo* _Val)
+	internal static unsafe std.basic_string* PairKey(std.jo* _Val)
 	{
-		return (std.aw*)_Val;
+		return (std.basic_string*)_Val;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringLessThan(std.aw* _Left, std.aw* _Right)
+	internal static unsafe bool StringLessThan(std.basic_string* _Left, std.basic_string* _Right)
 	{
 		uint rightSize = *(uint*)((byte*)_Right + 16);
 		sbyte* rightData = *(uint*)((byte*)_Right + 20) >= 16u ? *(sbyte**)_Right : (sbyte*)_Right;
-		return aqc(_Left, 0u, *(uint*)((byte*)_Left + 16), rightData, rightSize) < 0;
+		return StringCompare(_Left, 0u, *(uint*)((byte*)_Left + 16), rightData, rightSize) < 0;
 	}
 
 	internal static unsafe Leaderboard* ForwardLeaderboard(Leaderboard* _Arg)
@@ -1970,9 +1970,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* StringAppend(std.aw* self, sbyte* _Ptr)
+	internal static unsafe std.basic_string* StringAppend(std.basic_string* self, sbyte* _Ptr)
 	{
-		return ami(self, _Ptr, NarrowTraitsLength(_Ptr));
+		return StringAppend(self, _Ptr, NarrowTraitsLength(_Ptr));
 	}
 
 	internal static unsafe void SetGameserverFlag(jh* self)
@@ -2064,7 +2064,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.aw* ForwardString(std.aw* _Arg)
+	internal static unsafe std.basic_string* ForwardString(std.basic_string* _Arg)
 	{
 		return _Arg;
 	}
@@ -2140,7 +2140,7 @@ internal partial class Module1
 	{
 		if (_Pdest != null)
 		{
-			bpq((std.jr*)_Pdest, (std.aw*)_Src, (Leaderboard*)((byte*)_Src + 32));
+			bpq((std.jr*)_Pdest, (std.basic_string*)_Src, (Leaderboard*)((byte*)_Src + 32));
 		}
 	}
 
@@ -2181,7 +2181,7 @@ internal partial class Module1
 	{
 		if (_Ptr != null)
 		{
-			bpq((std.jr*)_Ptr, (std.aw*)_Val, (Leaderboard*)((byte*)_Val + 32));
+			bpq((std.jr*)_Ptr, (std.basic_string*)_Val, (Leaderboard*)((byte*)_Val + 32));
 		}
 	}
 
@@ -2202,7 +2202,7 @@ internal partial class Module1
 
 	internal static unsafe std.jo* PairCopyConstruct(std.jo* self, std.jo* _Right)
 	{
-		bpq((std.jr*)self, (std.aw*)_Right, (Leaderboard*)((byte*)_Right + 32));
+		bpq((std.jr*)self, (std.basic_string*)_Right, (Leaderboard*)((byte*)_Right + 32));
 		return self;
 	}
 
@@ -2216,7 +2216,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.aw* StringAddress(std.aw* _Arg)
+	internal static unsafe std.basic_string* StringAddress(std.basic_string* _Arg)
 	{
 		return _Arg;
 	}
@@ -2226,7 +2226,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.aw* StringRvalue(std.aw* _Arg)
+	internal static unsafe std.basic_string* StringRvalue(std.basic_string* _Arg)
 	{
 		return _Arg;
 	}
@@ -2308,7 +2308,7 @@ internal partial class Module1
 		*w = *w << 30 | *w >> 2;
 	}
 
-	internal static unsafe void Sha1BufferToBlock(std.aw* buffer, uint* block)
+	internal static unsafe void Sha1BufferToBlock(std.basic_string* buffer, uint* block)
 	{
 		for (int index = 0; index < 16; index++)
 		{
@@ -2327,7 +2327,7 @@ internal partial class Module1
 
 	internal static unsafe void Sha1Destroy(SHA1* self)
 	{
-		StringDestroy((std.aw*)((byte*)self + 20));
+		StringDestroy((std.basic_string*)((byte*)self + 20));
 	}
 
 	internal static unsafe void RegisterExitHandler()
@@ -2350,19 +2350,19 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* StringMoveAssign(std.aw* self, std.aw* _Right)
+	internal static unsafe std.basic_string* StringMoveAssign(std.basic_string* self, std.basic_string* _Right)
 	{
 		return StringAssign(self, _Right);
 	}
 
-	internal static unsafe std.aw* StringAssignOperator(std.aw* self, sbyte* _Ptr)
+	internal static unsafe std.basic_string* StringAssignOperator(std.basic_string* self, sbyte* _Ptr)
 	{
-		return amg(self, _Ptr, NarrowTraitsLength(_Ptr));
+		return StringAssign(self, _Ptr, NarrowTraitsLength(_Ptr));
 	}
 
-	internal static unsafe std.aw* StringAppendOperator(std.aw* self, sbyte _Ch)
+	internal static unsafe std.basic_string* StringAppendOperator(std.basic_string* self, sbyte _Ch)
 	{
-		return ami(self, 1u, _Ch);
+		return StringAppend(self, 1u, _Ch);
 	}
 
 	internal static unsafe std.ax* WideStringConstruct(std.ax* self, char* _Ptr, uint _Count)
@@ -2371,7 +2371,7 @@ internal partial class Module1
 		*(int*)(str + 20) = 7;
 		*(int*)(str + 16) = 0;
 		*(short*)str = 0;
-		amp(self, _Ptr, _Count);
+		WideStringAssign(self, _Ptr, _Count);
 		return self;
 	}
 
@@ -2562,23 +2562,23 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.aw* StringConstruct(std.aw* self, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* StringConstruct(std.basic_string* self, sbyte* _Ptr, uint _Count)
 	{
 		byte* str = (byte*)self;
 		*(int*)(str + 20) = 15;
 		*(int*)(str + 16) = 0;
 		*str = 0;
-		amg(self, _Ptr, _Count);
+		StringAssign(self, _Ptr, _Count);
 		return self;
 	}
 
-	internal static unsafe std.aw* StringConstruct(std.aw* self, uint _Count, sbyte _Ch)
+	internal static unsafe std.basic_string* StringConstruct(std.basic_string* self, uint _Count, sbyte _Ch)
 	{
 		byte* str = (byte*)self;
 		*(int*)(str + 20) = 15;
 		*(int*)(str + 16) = 0;
 		*str = 0;
-		amg(self, _Count, _Ch);
+		StringAssign(self, _Count, _Ch);
 		return self;
 	}
 
@@ -2709,9 +2709,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aw* StringInsert(std.aw* self, uint _Off, sbyte* _Ptr)
+	internal static unsafe std.basic_string* StringInsert(std.basic_string* self, uint _Off, sbyte* _Ptr)
 	{
-		return bcl(self, _Off, _Ptr, NarrowTraitsLength(_Ptr));
+		return StringInsert(self, _Off, _Ptr, NarrowTraitsLength(_Ptr));
 	}
 
 	internal static unsafe std.le* CharHolderInit(std.le* self, sbyte _Ch)

@@ -41,7 +41,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct aw
+	internal struct basic_string
 	{
 	}
 

@@ -10,7 +10,7 @@ internal static class Program
 		AddBoard((std.ji*)&boards, "Fastest Lap", 3);
 		AddBoard((std.ji*)&boards, "High Score", 5);
 
-		std.aw name;
+		std.basic_string name;
 		std.jj found;
 		std.jj end;
 		fixed (byte* text = Encoding.ASCII.GetBytes("High Score\0"))
@@ -28,7 +28,7 @@ internal static class Program
 		Module1.MapDestroy(&boards);
 
 		SHA1 sha;
-		std.aw digest;
+		std.basic_string digest;
 		Module1.Sha1Construct(&sha);
 		Module1.StringConstruct(&digest);
 		byte[] input = Encoding.UTF8.GetBytes(args.Length > 0 ? args[0] : "");
@@ -61,7 +61,7 @@ internal static class Program
 		Module1.arg(entries, (uint)count);
 		*(LeaderboardEntry**)((byte*)entries + 8) = Module1.EntryVectorUcopy(entries, scores, scores + count, *(LeaderboardEntry**)entries);
 
-		std.aw key;
+		std.basic_string key;
 		std.jo pair;
 		std.jj result;
 		std.iz hint;

@@ -4,7 +4,7 @@ using Xunit;
 
 public unsafe class LeaderboardTests
 {
-	private static void Key(std.aw* key, string text)
+	private static void Key(std.basic_string* key, string text)
 	{
 		fixed (byte* chars = Encoding.ASCII.GetBytes(text + "\0"))
 		{
@@ -40,7 +40,7 @@ public unsafe class LeaderboardTests
 
 	private static std.jj Emplace(std.ji* map, string name, Leaderboard* board)
 	{
-		std.aw key;
+		std.basic_string key;
 		std.jo pair;
 		std.jj result, hint;
 		Key(&key, name);
@@ -90,7 +90,7 @@ public unsafe class LeaderboardTests
 		{
 			Emplace(&map, names[i], boards + i + 1);
 		}
-		std.aw key;
+		std.basic_string key;
 		std.jj found, end;
 		Module1.MapEnd(&map, &end);
 		for (int i = 0; i < 3; i++)

@@ -5,7 +5,7 @@ public unsafe class Sha1Tests
 {
 	static string Hash(SHA1* h, string text, int cut)
 	{
-		std.aw r = default;
+		std.basic_string r = default;
 		Module1.StringConstruct(&r);
 		fixed (byte* p = Encoding.ASCII.GetBytes(text))
 		{

@@ -14,9 +14,9 @@ public unsafe class StringTests : IDisposable
 		return (sbyte*)p;
 	}
 
-	std.aw* S(string t)
+	std.basic_string* S(string t)
 	{
-		std.aw* s = (std.aw*)Module1.@new(24u);
+		std.basic_string* s = (std.basic_string*)Module1.@new(24u);
 		strings.Add((IntPtr)s);
 		return Module1.StringConstruct(s, L(t));
 	}
@@ -31,11 +31,11 @@ public unsafe class StringTests : IDisposable
 		}
 	}
 
-	internal static sbyte* Data(std.aw* s) => *(uint*)((byte*)s + 20) >= 16u ? *(sbyte**)s : (sbyte*)s;
+	internal static sbyte* Data(std.basic_string* s) => *(uint*)((byte*)s + 20) >= 16u ? *(sbyte**)s : (sbyte*)s;
 
 	static char* WData(std.ax* s) => *(uint*)((byte*)s + 20) >= 8u ? *(char**)s : (char*)s;
 
-	internal static string Text(std.aw* s)
+	internal static string Text(std.basic_string* s)
 	{
 		Assert.Equal(0, Data(s)[Module1.StringSize(s)]);
 		return new string(Data(s), 0, (int)Module1.StringSize(s));
@@ -51,7 +51,7 @@ public unsafe class StringTests : IDisposable
 	{
 		foreach (IntPtr s in strings)
 		{
-			Module1.StringDestroy((std.aw*)s);
+			Module1.StringDestroy((std.basic_string*)s);
 			Module1.delete((void*)s);
 		}
 		foreach (IntPtr s in wides)
@@ -65,7 +65,7 @@ public unsafe class StringTests : IDisposable
 	[Fact]
 	public void NarrowRound()
 	{
-		std.aw* a = S("short"), b = S("a string well past fifteen"), c = S(""), m = S("");
+		std.basic_string* a = S("short"), b = S("a string well past fifteen"), c = S(""), m = S("");
 		Module1.StringAppend(a, L(" one "));
 		Module1.StringAppend(a, b);
 		Assert.Equal("short one a string well past fifteen", Text(a));
@@ -98,7 +98,7 @@ public unsafe class StringTests : IDisposable
 		Module1.WideStringMoveConstruct(z, y);
 		Assert.Equal("wide string past seven", WText(z));
 		Assert.Equal(0u, Module1.WideStringSize(y));
-		Module1.amp(z, WData(z) + 5, 6u);
+		Module1.WideStringAssign(z, WData(z) + 5, 6u);
 		Assert.Equal("string", WText(z));
 		Module1.WideStringCopyAssign(w, w);
 		Assert.Equal("wide string past seven", WText(w));
@@ -107,7 +107,7 @@ public unsafe class StringTests : IDisposable
 	[Fact]
 	public void OwnTextAppendedAndInsertedWhileGrowing()
 	{
-		std.aw* s = S("0123456789"), t = S("abcdef"), u = S("abcdef");
+		std.basic_string* s = S("0123456789"), t = S("abcdef"), u = S("abcdef");
 		Module1.StringAppend(s, Data(s));
 		Assert.Equal("01234567890123456789", Text(s));
 		Module1.StringInsert(s, 5u, Data(s) + 3);
@@ -121,7 +121,7 @@ public unsafe class StringTests : IDisposable
 	[Fact]
 	public void GrowthByHalfKeepsText()
 	{
-		std.aw* s = S("");
+		std.basic_string* s = S("");
 		var caps = new List<uint>();
 		for (int i = 0; i < 100; i++)
 		{
@@ -137,7 +137,7 @@ public unsafe class StringTests : IDisposable
 	[Fact]
 	public void CompareByTextThenLength()
 	{
-		std.aw* s = S("abcd");
+		std.basic_string* s = S("abcd");
 		Assert.Equal(0, Module1.StringCompare(s, L("abcd")));
 		Assert.Equal(1, Module1.StringCompare(s, L("abc")));
 		Assert.Equal(-1, Module1.StringCompare(s, L("abcde")));
