@@ -2,12 +2,12 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe void aqj(std.jg* self)
+	internal static unsafe void EntryVectorClear(std.jg* self)
 	{
 		*(void**)((byte*)self + 8) = *(void**)self;
 	}
 
-	internal static unsafe LeaderboardEntry* aun(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest)
+	internal static unsafe LeaderboardEntry* CopyEntries(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -17,7 +17,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool arg(std.jg* self, uint _Capacity)
+	internal static unsafe bool EntryVectorBuy(std.jg* self, uint _Capacity)
 	{
 		byte* vector = (byte*)self;
 		*(long*)vector = 0L;
@@ -34,9 +34,9 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe std.jg* aqd(std.jg* self, std.jg* _Right)
+	internal static unsafe std.jg* EntryVectorConstruct(std.jg* self, std.jg* _Right)
 	{
-		if (arg(self, EntryVectorSize(_Right)))
+		if (EntryVectorBuy(self, EntryVectorSize(_Right)))
 		{
 			std.iy first = default(std.iy);
 			std.iy last = default(std.iy);
@@ -45,51 +45,51 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe LeaderboardEntry* awn(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest, std.jp* _Al, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe LeaderboardEntry* UninitializedCopyEntries(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest, std.jp* _Al, std._Nonscalar_ptr_iterator_tag category)
 	{
-		return aun(_First, _Last, _Dest);
+		return CopyEntries(_First, _Last, _Dest);
 	}
 
-	internal static unsafe LeaderboardEntry* aws(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest, std.jp* _Al, LeaderboardEntry* valueType, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe LeaderboardEntry* UninitializedMoveEntries(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest, std.jp* _Al, LeaderboardEntry* valueType, std._Nonscalar_ptr_iterator_tag category)
 	{
-		return aun(_First, _Last, _Dest);
+		return CopyEntries(_First, _Last, _Dest);
 	}
 
-	internal static unsafe LeaderboardEntry* awu(std.iy _First, std.iy _Last, LeaderboardEntry* _Dest, std.jp* _Al, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe LeaderboardEntry* UninitializedCopyEntryRange(std.iy _First, std.iy _Last, LeaderboardEntry* _Dest, std.jp* _Al, std._Nonscalar_ptr_iterator_tag category)
 	{
-		return aun(EntryConstIteratorGet(&_First), EntryConstIteratorGet(&_Last), _Dest);
+		return CopyEntries(EntryConstIteratorGet(&_First), EntryConstIteratorGet(&_Last), _Dest);
 	}
 
-	internal static unsafe LeaderboardEntry* auw(uint _Count, LeaderboardEntry* _Ptr)
+	internal static unsafe LeaderboardEntry* AllocateEntries(uint _Count, LeaderboardEntry* _Ptr)
 	{
 		return (LeaderboardEntry*)@new(_Count * 40u);
 	}
 
-	internal static unsafe std.jy._Node* avc(uint _Count, std.jy._Node* _Ptr)
+	internal static unsafe std.jy._Node* AllocateNodes(uint _Count, std.jy._Node* _Ptr)
 	{
 		return (std.jy._Node*)@new(_Count * 112u);
 	}
 
-	internal static unsafe void ara(std.jr* self)
+	internal static unsafe void PairBaseDestroy(std._Pair_base* self)
 	{
 		LeaderboardDestroy((Leaderboard*)((byte*)self + 32));
 		StringDestroy((std.basic_string*)self);
 	}
 
-	internal static unsafe std.jr* aso(std.jr* self, std.basic_string* _Val1, Leaderboard* _Val2)
+	internal static unsafe std._Pair_base* PairBaseConstruct(std._Pair_base* self, std.basic_string* _Val1, Leaderboard* _Val2)
 	{
 		StringConstruct((std.basic_string*)self, _Val1);
 		LeaderboardConstruct((Leaderboard*)((byte*)self + 32), _Val2);
 		return self;
 	}
 
-	internal static unsafe std.jr* bpq(std.jr* self, std.basic_string* _Val1, Leaderboard* _Val2)
+	internal static unsafe std._Pair_base* PairBaseCopyConstruct(std._Pair_base* self, std.basic_string* _Val1, Leaderboard* _Val2)
 	{
-		aso(self, _Val1, _Val2);
+		PairBaseConstruct(self, _Val1, _Val2);
 		return self;
 	}
 
-	internal static unsafe std.jy._Node* asj(std.ji* self, std.basic_string* _Keyval)
+	internal static unsafe std.jy._Node* MapFindNode(std.ji* self, std.basic_string* _Keyval)
 	{
 		std.jy._Node* head = *(std.jy._Node**)((byte*)self + 8);
 		std.jy._Node* node = *MapRoot(self);
@@ -109,12 +109,12 @@ internal partial class Module1
 		return where == head || KeyCompare((std.ja*)self, _Keyval, MapKey(where)) ? head : where;
 	}
 
-	internal static unsafe void atp(std.jz* self)
+	internal static unsafe void MapUncheckedIteratorInit(std.jz* self)
 	{
 		*(void**)self = null;
 	}
 
-	internal static unsafe void avp(std.jz* self)
+	internal static unsafe void MapUncheckedIteratorIncrement(std.jz* self)
 	{
 		std.jy._Node* node = *(std.jy._Node**)self;
 		if (*NodeIsNil(node) != 0)
@@ -141,10 +141,10 @@ internal partial class Module1
 		*(std.jy._Node**)self = node;
 	}
 
-	internal static unsafe std.jy._Node* awc(std.jx* self, std.jo* _Val)
+	internal static unsafe std.jy._Node* MapBuyNode(std.jx* self, std.jo* _Val)
 	{
 		std.jy._Node* head = *(std.jy._Node**)((byte*)self + 8);
-		std.jy._Node* node = avc(1u, null);
+		std.jy._Node* node = AllocateNodes(1u, null);
 		*NodeLeft(node) = head;
 		*NodeParent(node) = head;
 		*NodeRight(node) = head;
@@ -154,7 +154,7 @@ internal partial class Module1
 		return node;
 	}
 
-	internal static unsafe std.jj* avi(std.ji* self, std.jj* result, std.iz _Where, std.jy._Node* _Node)
+	internal static unsafe std.jj* MapInsertHint(std.ji* self, std.jj* result, std.iz _Where, std.jy._Node* _Node)
 	{
 		std.jy._Node* head = *(std.jy._Node**)((byte*)self + 8);
 		std.basic_string* key = MapKey(_Node);
@@ -178,7 +178,7 @@ internal partial class Module1
 		}
 		if (lower != null && !KeyCompare((std.ja*)self, MapKey(lower), key))
 		{
-			ara((std.jr*)MapNodeValue(_Node));
+			PairBaseDestroy((std._Pair_base*)MapNodeValue(_Node));
 			delete(_Node);
 			*(std.jy._Node**)result = lower;
 			return result;
@@ -312,7 +312,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void aqp(std.ji* self)
+	internal static unsafe void MapTidy(std.ji* self)
 	{
 		MapErase(self, *MapRoot(self));
 		MapValDestroy((std.jx*)self);
@@ -320,7 +320,7 @@ internal partial class Module1
 
 	internal static unsafe std.jf* MapConstruct(std.jf* self)
 	{
-		std.jy._Node* head = avc(1u, null);
+		std.jy._Node* head = AllocateNodes(1u, null);
 		*NodeLeft(head) = head;
 		*NodeParent(head) = head;
 		*NodeRight(head) = head;

@@ -1357,7 +1357,7 @@ internal partial class Module1
 
 	internal static unsafe void MapDestroy(std.jf* self)
 	{
-		aqp((std.ji*)self);
+		MapTidy((std.ji*)self);
 	}
 
 	internal static unsafe void LeaderboardDestroy(Leaderboard* self)
@@ -1463,7 +1463,7 @@ internal partial class Module1
 			int count = (int)((byte*)sourceLast - (byte*)sourceFirst) / 40;
 			if (count == 0)
 			{
-				aqj(self);
+				EntryVectorClear(self);
 			}
 			else
 			{
@@ -1471,13 +1471,13 @@ internal partial class Module1
 				int size = (int)(*(byte**)(vector + 8) - (byte*)first) / 40;
 				if ((uint)count <= (uint)size)
 				{
-					aun(sourceFirst, sourceLast, first);
+					CopyEntries(sourceFirst, sourceLast, first);
 					*(byte**)(vector + 8) = (byte*)*(LeaderboardEntry**)vector + count * 40;
 				}
 				else if ((uint)count <= (uint)((int)(*(byte**)(vector + 16) - (byte*)first) / 40))
 				{
 					LeaderboardEntry* middle = (LeaderboardEntry*)((byte*)sourceFirst + size * 40);
-					aun(sourceFirst, middle, first);
+					CopyEntries(sourceFirst, middle, first);
 					*(LeaderboardEntry**)(vector + 8) = EntryVectorUcopy(self, middle, *(LeaderboardEntry**)(source + 8), *(LeaderboardEntry**)(vector + 8));
 				}
 				else
@@ -1487,7 +1487,7 @@ internal partial class Module1
 						delete(first);
 					}
 					uint newCount = (uint)((int)(*(byte**)(source + 8) - *(byte**)source) / 40);
-					if (arg(self, newCount))
+					if (EntryVectorBuy(self, newCount))
 					{
 						*(LeaderboardEntry**)(vector + 8) = EntryVectorUcopy(self, *(LeaderboardEntry**)source, *(LeaderboardEntry**)(source + 8), *(LeaderboardEntry**)vector);
 					}
@@ -1551,7 +1551,7 @@ internal partial class Module1
 
 	internal static unsafe void PairDestroy(std.jo* self)
 	{
-		ara((std.jr*)self);
+		PairBaseDestroy((std._Pair_base*)self);
 	}
 
 	internal static unsafe std.basic_string* StringAppendOperator(std.basic_string* self, std.basic_string* _Right)
@@ -1647,7 +1647,7 @@ internal partial class Module1
 
 	internal static unsafe std.jj* MapFind(std.ji* self, std.jj* result, std.basic_string* _Keyval)
 	{
-		*(std.jy._Node**)result = asj(self, _Keyval);
+		*(std.jy._Node**)result = MapFindNode(self, _Keyval);
 		return result;
 	}
 
@@ -1692,7 +1692,7 @@ internal partial class Module1
 
 	internal static unsafe std.jo* PairConstruct(std.jo* self, std.basic_string* _Val1, Leaderboard* _Val2)
 	{
-		aso((std.jr*)self, _Val1, _Val2);
+		PairBaseConstruct((std._Pair_base*)self, _Val1, _Val2);
 		return self;
 	}
 
@@ -1716,7 +1716,7 @@ internal partial class Module1
 
 	internal static unsafe LeaderboardEntry* EntryAllocatorAllocate(std.jp* self, uint _Count)
 	{
-		return auw(_Count, null);
+		return AllocateEntries(_Count, null);
 	}
 
 	internal static unsafe std.jo* MapNodeValue(std.jy._Node* _Pnode)
@@ -1762,7 +1762,7 @@ internal partial class Module1
 		*(int*)(dest + 8) = *(int*)(source + 8);
 		*(int*)(dest + 12) = *(int*)(source + 12);
 		*(int*)(dest + 16) = *(int*)(source + 16);
-		aqd((std.jg*)(dest + 20), (std.jg*)(source + 20));
+		EntryVectorConstruct((std.jg*)(dest + 20), (std.jg*)(source + 20));
 		return self;
 	}
 
@@ -1814,7 +1814,7 @@ internal partial class Module1
 
 	internal static unsafe std.jy._Node* NodeAllocatorAllocate(std.ka* self, uint _Count)
 	{
-		return avc(_Count, null);
+		return AllocateNodes(_Count, null);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1860,7 +1860,7 @@ internal partial class Module1
 		{
 			MapErase(self, *(std.jy._Node**)((byte*)node + 16));
 			node = *(std.jy._Node**)node;
-			ara((std.jr*)((byte*)_Rootnode + 24));
+			PairBaseDestroy((std._Pair_base*)((byte*)_Rootnode + 24));
 			delete(_Rootnode);
 			_Rootnode = node;
 		}
@@ -1878,7 +1878,7 @@ internal partial class Module1
 
 	internal static unsafe std.iz* MapConstIteratorInit(std.iz* self)
 	{
-		atp((std.jz*)self);
+		MapUncheckedIteratorInit((std.jz*)self);
 		return self;
 	}
 
@@ -1905,12 +1905,12 @@ internal partial class Module1
 	internal static unsafe LeaderboardEntry* EntryVectorUcopy(std.jg* self, LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return awn(_First, _Last, _Ptr, (std.jp*)((byte*)self + 12), tag);
+		return UninitializedCopyEntries(_First, _Last, _Ptr, (std.jp*)((byte*)self + 12), tag);
 	}
 
 	internal static unsafe std.jj* MapEmplaceHint(std.ji* self, std.jj* result, std.iz _Where, std.jo* _Val)
 	{
-		avi(self, result, _Where, awc((std.jx*)self, _Val));
+		MapInsertHint(self, result, _Where, MapBuyNode((std.jx*)self, _Val));
 		return result;
 	}
 
@@ -1939,13 +1939,13 @@ internal partial class Module1
 	internal static unsafe LeaderboardEntry* EntryVectorUmove(std.jg* self, LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return aws(_First, _Last, _Ptr, (std.jp*)((byte*)self + 12), null, tag);
+		return UninitializedMoveEntries(_First, _Last, _Ptr, (std.jp*)((byte*)self + 12), null, tag);
 	}
 
 	internal static unsafe LeaderboardEntry* EntryVectorUcopyRange(std.jg* self, std.iy _First, std.iy _Last, LeaderboardEntry* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return awu(_First, _Last, _Ptr, (std.jp*)((byte*)self + 12), tag);
+		return UninitializedCopyEntryRange(_First, _Last, _Ptr, (std.jp*)((byte*)self + 12), tag);
 	}
 
 	internal static unsafe void SwapChars(sbyte* _Left, sbyte* _Right)
@@ -1962,7 +1962,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyPair(std.ju* _Alval, std.jo* _Pdest)
 	{
-		ara((std.jr*)_Pdest);
+		PairBaseDestroy((std._Pair_base*)_Pdest);
 	}
 
 	internal static unsafe std.ka* NodeAllocatorConvert(std.ka* self, std.ju* other)
@@ -1982,7 +1982,7 @@ internal partial class Module1
 
 	internal static unsafe void NodeAllocatorDestroy(std.ju* self, std.jo* _Ptr)
 	{
-		ara((std.jr*)_Ptr);
+		PairBaseDestroy((std._Pair_base*)_Ptr);
 	}
 
 	internal static unsafe uint MapSize(std.ji* self)
@@ -1998,7 +1998,7 @@ internal partial class Module1
 
 	internal static unsafe std.iz* MapConstIteratorIncrement(std.iz* self)
 	{
-		avp((std.jz*)self);
+		MapUncheckedIteratorIncrement((std.jz*)self);
 		return self;
 	}
 
@@ -2009,7 +2009,7 @@ internal partial class Module1
 
 	internal static unsafe std.jj* MapIteratorIncrement(std.jj* self)
 	{
-		avp((std.jz*)self);
+		MapUncheckedIteratorIncrement((std.jz*)self);
 		return self;
 	}
 
@@ -2077,7 +2077,7 @@ internal partial class Module1
 	internal static unsafe LeaderboardEntry* UninitializedCopyEntries(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest, std.jp* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return awn(_First, _Last, _Dest, _Al, tag);
+		return UninitializedCopyEntries(_First, _Last, _Dest, _Al, tag);
 	}
 
 	internal static unsafe std.jo* PairMove(std.jo* _Arg)
@@ -2092,13 +2092,13 @@ internal partial class Module1
 	internal static unsafe LeaderboardEntry* UninitializedMoveEntries(LeaderboardEntry* _First, LeaderboardEntry* _Last, LeaderboardEntry* _Dest, std.jp* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return aws(_First, _Last, _Dest, _Al, null, tag);
+		return UninitializedMoveEntries(_First, _Last, _Dest, _Al, null, tag);
 	}
 
 	internal static unsafe LeaderboardEntry* UninitializedCopyEntryRange(std.iy _First, std.iy _Last, LeaderboardEntry* _Dest, std.jp* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return awu(_First, _Last, _Dest, _Al, tag);
+		return UninitializedCopyEntryRange(_First, _Last, _Dest, _Al, tag);
 	}
 
 	internal static unsafe sbyte* ForwardChars(sbyte* _Arg)
@@ -2108,7 +2108,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyPairAt(std.jo* _Ptr)
 	{
-		ara((std.jr*)_Ptr);
+		PairBaseDestroy((std._Pair_base*)_Ptr);
 	}
 
 	internal static unsafe std.jj* ForwardMapIterator(std.jj* _Arg)
@@ -2123,7 +2123,7 @@ internal partial class Module1
 
 	internal static unsafe void* PairScalarDelete(std.jo* self, uint flags)
 	{
-		ara((std.jr*)self);
+		PairBaseDestroy((std._Pair_base*)self);
 		if ((flags & 1u) != 0u)
 		{
 			delete(self);
@@ -2140,7 +2140,7 @@ internal partial class Module1
 	{
 		if (_Pdest != null)
 		{
-			bpq((std.jr*)_Pdest, (std.basic_string*)_Src, (Leaderboard*)((byte*)_Src + 32));
+			PairBaseCopyConstruct((std._Pair_base*)_Pdest, (std.basic_string*)_Src, (Leaderboard*)((byte*)_Src + 32));
 		}
 	}
 
@@ -2181,7 +2181,7 @@ internal partial class Module1
 	{
 		if (_Ptr != null)
 		{
-			bpq((std.jr*)_Ptr, (std.basic_string*)_Val, (Leaderboard*)((byte*)_Val + 32));
+			PairBaseCopyConstruct((std._Pair_base*)_Ptr, (std.basic_string*)_Val, (Leaderboard*)((byte*)_Val + 32));
 		}
 	}
 
@@ -2202,7 +2202,7 @@ internal partial class Module1
 
 	internal static unsafe std.jo* PairCopyConstruct(std.jo* self, std.jo* _Right)
 	{
-		bpq((std.jr*)self, (std.basic_string*)_Right, (Leaderboard*)((byte*)_Right + 32));
+		PairBaseCopyConstruct((std._Pair_base*)self, (std.basic_string*)_Right, (Leaderboard*)((byte*)_Right + 32));
 		return self;
 	}
 

@@ -202,7 +202,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 80)]
-	internal struct jr
+	internal struct _Pair_base
 	{
 	}
 

@@ -58,7 +58,7 @@ internal static class Program
 		Leaderboard board;
 		Module1.LeaderboardConstruct(&board);
 		std.jg* entries = (std.jg*)((byte*)&board + 20);
-		Module1.arg(entries, (uint)count);
+		Module1.EntryVectorBuy(entries, (uint)count);
 		*(LeaderboardEntry**)((byte*)entries + 8) = Module1.EntryVectorUcopy(entries, scores, scores + count, *(LeaderboardEntry**)entries);
 
 		std.basic_string key;

@@ -24,7 +24,7 @@ public unsafe class LeaderboardTests
 			raw[i] = seed + i;
 		}
 		std.jg* entries = Entries(board);
-		Module1.arg(entries, (uint)count);
+		Module1.EntryVectorBuy(entries, (uint)count);
 		*(LeaderboardEntry**)((byte*)entries + 8) = Module1.EntryVectorUcopy(entries, (LeaderboardEntry*)raw, (LeaderboardEntry*)raw + count, *(LeaderboardEntry**)entries);
 	}
 
