@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-	internal static unsafe void bhg(std.nm* self, uint _Count)
+	internal static unsafe void PointerVectorReserve(std.nm* self, uint _Count)
 	{
 		byte* vector = (byte*)self;
 		uint size = PointerVectorSize(self);
@@ -19,7 +19,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe sbyte** bih(uint _Count, sbyte** _Ptr)
+	internal static unsafe sbyte** AllocatePointers(uint _Count, sbyte** _Ptr)
 	{
 		return (sbyte**)@new(_Count * 8u);
 	}

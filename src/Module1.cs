@@ -2923,7 +2923,7 @@ internal partial class Module1
 			long index = ((byte*)_Val - *(byte**)vector) >> 3;
 			if (last == *(sbyte***)(vector + 16))
 			{
-				bhg(self, 1u);
+				PointerVectorReserve(self, 1u);
 			}
 			sbyte** source = (sbyte**)(*(byte**)vector + index * 8);
 			sbyte** dest = *(sbyte***)(vector + 8);
@@ -2937,7 +2937,7 @@ internal partial class Module1
 		{
 			if (last == *(sbyte***)(vector + 16))
 			{
-				bhg(self, 1u);
+				PointerVectorReserve(self, 1u);
 			}
 			sbyte** dest = *(sbyte***)(vector + 8);
 			if (dest != null)
@@ -3079,7 +3079,7 @@ internal partial class Module1
 
 	internal static unsafe sbyte** PointerAllocatorAllocate(std.np* self, uint _Count)
 	{
-		return bih(_Count, null);
+		return AllocatePointers(_Count, null);
 	}
 
 	internal static unsafe uint PointerAllocatorMaxSize(std.np* self)
