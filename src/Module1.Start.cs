@@ -193,7 +193,7 @@ internal partial class Module1
 		return (delegate*<void>*)EncodePointer(null);
 	}
 
-	internal static void ayn()
+	internal static void SteamShutdownAtExit()
 	{
 		SteamAPI_Shutdown();
 	}

@@ -791,7 +791,7 @@ internal partial class Module1
 
 	internal static unsafe void GamepadTextInputDismissedRun(SteamCore.CCallbackInternal_OnSteamcallGamepadTextInputDismissed* self, void* pvParam)
 	{
-		bcw((SteamCore*)((byte*)self - 556), (GamepadTextInputDismissed_t*)pvParam);
+		OnGamepadTextInputDismissed((SteamCore*)((byte*)self - 556), (GamepadTextInputDismissed_t*)pvParam);
 	}
 
 	internal static unsafe std.basic_string* StringConstruct(std.basic_string* self)
@@ -1387,7 +1387,7 @@ internal partial class Module1
 
 	internal static unsafe void* SteamThingScalarDelete(SteamThing* self, uint flags)
 	{
-		apd(self);
+		SteamThingDestroy(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete(self);
@@ -2332,7 +2332,7 @@ internal partial class Module1
 
 	internal static unsafe void RegisterExitHandler()
 	{
-		_atexit_m(&ayn);
+		_atexit_m(&SteamShutdownAtExit);
 	}
 
 	internal static unsafe void SteamAPIDebugTextHook(int nSeverity, sbyte* pchDebugText)
@@ -2342,7 +2342,7 @@ internal partial class Module1
 
 	internal static unsafe void* SteamCoreScalarDelete(SteamCore* self, uint flags)
 	{
-		ayp(self);
+		SteamCoreDestroy(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete(self);
