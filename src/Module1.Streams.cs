@@ -2,11 +2,11 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static int aax;
+	internal static int initialCodecvtState;
 
 	internal unsafe static std.locale.facet* codecvtPsave;
 
-	internal static unsafe std.cx* bck(std.locale* _Loc)
+	internal static unsafe std.cx* UseNarrowCodecvt(std.locale* _Loc)
 	{
 		LockitEnter(0);
 		try
@@ -28,7 +28,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bbl(std.ld* self)
+	internal static unsafe bool FileBufEndWrite(std.ld* self)
 	{
 		std.cx* converter = *(std.cx**)((byte*)self + 112);
 		if (converter == null || *((byte*)self + 121) == 0)
@@ -46,7 +46,7 @@ internal partial class Module1
 		return result == 3 || result == 0 && fwrite(text, 1u, count, *(_iobuf**)((byte*)self + 136)) == count;
 	}
 
-	internal static unsafe void baf(std.la* self)
+	internal static unsafe void OstringstreamDestroy(std.basic_ostringstream* self)
 	{
 		std.lc* buffer = (std.lc*)((byte*)self - 112);
 		StringBufTidy(buffer);

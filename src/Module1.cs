@@ -2318,10 +2318,10 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void StreamVirtualBaseDestroy(std.la* self)
+	internal static unsafe void StreamVirtualBaseDestroy(std.basic_ostringstream* self)
 	{
-		std.la* virtualBase = (std.la*)((byte*)self + 120);
-		baf(virtualBase);
+		std.basic_ostringstream* virtualBase = (std.basic_ostringstream*)((byte*)self + 120);
+		OstringstreamDestroy(virtualBase);
 		IosDestroy((std.dg*)virtualBase);
 	}
 
@@ -2550,7 +2550,7 @@ internal partial class Module1
 
 	internal static unsafe void FileBufImbue(std.ld* self, std.locale* _Loc)
 	{
-		std.cx* converter = bck(_Loc);
+		std.cx* converter = UseNarrowCodecvt(_Loc);
 		if (AlwaysNoConversion((std.codecvt_base*)converter))
 		{
 			*(std.cx**)((byte*)self + 112) = null;
@@ -2613,7 +2613,7 @@ internal partial class Module1
 		}
 		else
 		{
-			if (!bbl(self))
+			if (!FileBufEndWrite(self))
 			{
 				result = null;
 			}
@@ -2626,7 +2626,7 @@ internal partial class Module1
 		*((byte*)self + 121) = 0;
 		StreambufInit((std.cy*)self);
 		*(_iobuf**)((byte*)self + 136) = null;
-		*(int*)((byte*)self + 124) = aax;
+		*(int*)((byte*)self + 124) = initialCodecvtState;
 		*(std.cx**)((byte*)self + 112) = null;
 		return result;
 	}
@@ -2643,7 +2643,7 @@ internal partial class Module1
 			StreambufInit((std.cy*)self, next, (sbyte**)_File, count, next, (sbyte**)_File, count);
 		}
 		*(_iobuf**)((byte*)self + 136) = _File;
-		*(int*)((byte*)self + 124) = aax;
+		*(int*)((byte*)self + 124) = initialCodecvtState;
 		*(std.cx**)((byte*)self + 112) = null;
 	}
 
@@ -3498,10 +3498,10 @@ internal partial class Module1
 				LockitEnter(0);
 				locked = true;
 			}
-			while (aiz != null)
+			while (facetListHead != null)
 			{
-				std._Fac_node* node = aiz;
-				aiz = *(std._Fac_node**)aiz;
+				std._Fac_node* node = facetListHead;
+				facetListHead = *(std._Fac_node**)facetListHead;
 				FacNodeScalarDelete(node, 1u);
 			}
 		}
@@ -3516,7 +3516,7 @@ internal partial class Module1
 
 	internal static unsafe void* FacNodeScalarDelete(std._Fac_node* self, uint flags)
 	{
-		bku(self);
+		FacNodeDestroy(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete(self);
@@ -3544,10 +3544,10 @@ internal partial class Module1
 		std._Fac_node* node = (std._Fac_node*)@new(16u);
 		if (node != null)
 		{
-			*(std._Fac_node**)node = aiz;
+			*(std._Fac_node**)node = facetListHead;
 			*(std.locale.facet**)((byte*)node + 8) = self;
 		}
-		aiz = node;
+		facetListHead = node;
 	}
 
 	[SecurityCritical]

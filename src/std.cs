@@ -248,7 +248,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 216)]
-	internal struct la
+	internal struct basic_ostringstream
 	{
 	}
 

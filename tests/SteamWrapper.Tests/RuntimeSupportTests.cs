@@ -30,16 +30,16 @@ public unsafe class RuntimeSupportTests
 	[Fact]
 	public void FacetTidyReleasesEveryRegisteredFacet()
 	{
-		std._Fac_node* saved = Module1.aiz;
-		Module1.aiz = null;
+		std._Fac_node* saved = Module1.facetListHead;
+		Module1.facetListHead = null;
 		std.locale.facet* held = Facet(2u);
 		Module1.FacetRegister(held);
 		Module1.FacetRegister(Facet(1u));
 		Module1.FacetTidy();
-		Assert.True(Module1.aiz == null);
+		Assert.True(Module1.facetListHead == null);
 		Assert.Equal(1u, Refs(held));
 		Module1.delete(held);
-		Module1.aiz = saved;
+		Module1.facetListHead = saved;
 	}
 
 	[Fact]

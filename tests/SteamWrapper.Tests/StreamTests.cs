@@ -132,12 +132,12 @@ public unsafe class StreamTests
 	{
 		std.locale loc;
 		Module1.LocaleConstruct(&loc);
-		std.cx* cvt = Module1.bck(&loc);
-		Assert.True(Module1.bck(&loc) == cvt);
+		std.cx* cvt = Module1.UseNarrowCodecvt(&loc);
+		Assert.True(Module1.UseNarrowCodecvt(&loc) == cvt);
 		Assert.True(Module1.AlwaysNoConversion((std.codecvt_base*)cvt));
 		Assert.Equal(1u, Refs(cvt));
 		int found = 0;
-		for (std._Fac_node* node = Module1.aiz; node != null; node = *(std._Fac_node**)node)
+		for (std._Fac_node* node = Module1.facetListHead; node != null; node = *(std._Fac_node**)node)
 		{
 			found += *(std.cx**)((byte*)node + 8) == cvt ? 1 : 0;
 		}
@@ -157,7 +157,7 @@ public unsafe class StreamTests
 	[Fact]
 	public void OstringstreamIsTornDownByStreamVirtualBaseDestroy()
 	{
-		std.la* os = (std.la*)Module1.@new(216u);
+		std.basic_ostringstream* os = (std.basic_ostringstream*)Module1.@new(216u);
 		sbyte* text = (sbyte*)Module1.@new(4u);
 		std.cy* b = Module1.StreambufConstruct((std.cy*)((byte*)os + 8));
 		Module1.Setg(b, text, text, text);
