@@ -13,28 +13,28 @@ internal partial class Module1
 	}
 
 	[FixedAddressValueType]
-	internal static int ail;
+	internal static int domainCount;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* ajb;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* ajc;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
 	[FixedAddressValueType]
-	internal static uint aja;
+	internal static uint __exit_list_size;
 
 	[FixedAddressValueType]
-	internal static bool aii;
+	internal static bool defaultDomainInitializedPerProcess;
 
 	[FixedAddressValueType]
-	internal static bool aik;
+	internal static bool defaultDomainInitializedNative;
 
 	[FixedAddressValueType]
-	internal static bool ait;
+	internal static bool defaultDomainInitializedNativeFromCctor;
 
 	[FixedAddressValueType]
-	internal static bool aij;
+	internal static bool moduleInitialized;
 
 	internal static uint __native_dllmain_reason = uint.MaxValue;
 
@@ -58,29 +58,29 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bkf(b.LanguageSupport* self)
+	internal static unsafe void InitializeModule(b.LanguageSupport* self)
 	{
 		initializedVtables = b.Progress.State.Started;
 		initializedVtables = b.Progress.State.Completed;
-		if (bjn())
+		if (IsDefaultDomain())
 		{
 			InitializeDefaultAppDomain(self);
 		}
-		if (bjo() && !aik && __native_startup_state == __enative_startup_state.__uninitialized)
+		if (HasNative() && !defaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			initializedNative = b.Progress.State.Started;
 			__native_startup_state = __enative_startup_state.__initializing;
 			__native_startup_state = __enative_startup_state.__initialized;
-			ait = true;
-			aik = true;
+			defaultDomainInitializedNativeFromCctor = true;
+			defaultDomainInitializedNative = true;
 			initializedNative = b.Progress.State.Completed;
 		}
-		if (bjn() && !aii)
+		if (IsDefaultDomain() && !defaultDomainInitializedPerProcess)
 		{
 			initializedPerProcess = b.Progress.State.Started;
 			_initatexit_m();
 			RegisterExitHandler();
-			aii = true;
+			defaultDomainInitializedPerProcess = true;
 			initializedPerProcess = b.Progress.State.Completed;
 		}
 		initializedPerAppDomain = b.Progress.State.Started;
@@ -89,41 +89,41 @@ internal partial class Module1
 		initializedPerAppDomain = b.Progress.State.Completed;
 		InitializeUninitializer(self);
 		initialized = 1;
-		aij = true;
+		moduleInitialized = true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bjn()
+	internal static bool IsDefaultDomain()
 	{
 		return AppDomain.CurrentDomain.IsDefaultAppDomain();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bjo()
+	internal static bool HasNative()
 	{
 		return IsNativeCodeAllowed();
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bjr()
+	internal static unsafe void DefaultDomainInitialize()
 	{
 		DefaultDomainCallback(null);
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bki()
+	internal static unsafe void DefaultDomainUninitialize()
 	{
 		UninitializeDefaultDomain(null);
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bld(object value)
+	internal static unsafe void SetLockHandle(object value)
 	{
 		lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe object ble()
+	internal static unsafe object GetLockObject()
 	{
 		if (lockHandle == null)
 		{
@@ -133,7 +133,7 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe void blf()
+	internal static unsafe void FreeLockHandle()
 	{
 		if (lockHandle != null)
 		{
@@ -145,9 +145,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe int _atexit_m(delegate*<void> func)
 	{
-		fixed (uint* size = &aja)
-		fixed (delegate*<void>** end = &ajc)
-		fixed (delegate*<void>** begin = &ajb)
+		fixed (uint* size = &__exit_list_size)
+		fixed (delegate*<void>** end = &__onexitend_m)
+		fixed (delegate*<void>** begin = &__onexitbegin_m)
 		{
 			return _atexit_helper(func, size, end, begin);
 		}
@@ -167,7 +167,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void _exit_callback()
 	{
-		ajb = ajc = _exit_list_run(ajb, ajc);
+		__onexitbegin_m = __onexitend_m = _exit_list_run(__onexitbegin_m, __onexitend_m);
 	}
 
 	[SecurityCritical]

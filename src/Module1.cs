@@ -3269,13 +3269,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInitializationRequired()
 	{
-		return bjn() && !aii || bjo() && !aik && __native_startup_state == __enative_startup_state.__uninitialized;
+		return IsDefaultDomain() && !defaultDomainInitializedPerProcess || HasNative() && !defaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsModuleInitialized()
 	{
-		return aij;
+		return moduleInitialized;
 	}
 
 	internal static void ResetInitialized()
@@ -3317,7 +3317,7 @@ internal partial class Module1
 	internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self)
 	{
 		GcRootAssign((os*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		bjr();
+		DefaultDomainInitialize();
 	}
 
 	[DebuggerStepThrough]
@@ -3339,14 +3339,14 @@ internal partial class Module1
 	internal static unsafe int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		aii = false;
-		if (ait)
+		defaultDomainInitializedPerProcess = false;
+		if (defaultDomainInitializedNativeFromCctor)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			ait = false;
+			defaultDomainInitializedNativeFromCctor = false;
 		}
-		aik = false;
+		defaultDomainInitializedNative = false;
 		return 0;
 	}
 
@@ -3357,11 +3357,11 @@ internal partial class Module1
 	{
 		if (initialized != 0 && Interlocked.Exchange(ref uninitializeStarted, 1) == 0)
 		{
-			bool lastDomain = Interlocked.Decrement(ref ail) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			_app_exit_callback();
 			if (lastDomain)
 			{
-				bki();
+				DefaultDomainUninitialize();
 			}
 		}
 	}
@@ -3373,11 +3373,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool lastDomain = Interlocked.Decrement(ref ail) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			UninitializeAppDomain();
 			if (lastDomain)
 			{
-				bki();
+				DefaultDomainUninitialize();
 			}
 		}
 		catch (Exception nestedException)
@@ -3419,10 +3419,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref ail);
+				Interlocked.Increment(ref domainCount);
 				entered = true;
 			}
-			bkf(self);
+			InitializeModule(self);
 		}
 		catch (Exception exception)
 		{
@@ -3566,7 +3566,7 @@ internal partial class Module1
 	internal static unsafe void SetLockObject(object value)
 	{
 		lockHandle = null;
-		bld(value);
+		SetLockHandle(value);
 	}
 
 	[SecuritySafeCritical]
@@ -3574,7 +3574,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return ble() != null;
+		return GetLockObject() != null;
 	}
 
 	[SecurityCritical]
@@ -3584,7 +3584,7 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			lockHandle = null;
-			bld(new object());
+			SetLockHandle(new object());
 			lockCount = 0;
 		}
 		lockCount++;
@@ -3597,7 +3597,7 @@ internal partial class Module1
 		lockCount--;
 		if (lockCount == 0)
 		{
-			blf();
+			FreeLockHandle();
 		}
 	}
 
@@ -3605,14 +3605,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void LockEnter()
 	{
-		Monitor.Enter(ble());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void LockExit()
 	{
-		Monitor.Exit(ble());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -3623,7 +3623,7 @@ internal partial class Module1
 		bool entered = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Enter(ble());
+			Monitor.Enter(GetLockObject());
 			entered = true;
 		}
 		return entered;
@@ -3637,7 +3637,7 @@ internal partial class Module1
 		bool exited = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Exit(ble());
+			Monitor.Exit(GetLockObject());
 			exited = true;
 		}
 		return exited;
@@ -3659,7 +3659,7 @@ internal partial class Module1
 		lockCount--;
 		if (lockCount == 0)
 		{
-			blf();
+			FreeLockHandle();
 		}
 	}
 
@@ -3730,9 +3730,9 @@ internal partial class Module1
 		if (AddLockRefAndCheck())
 		{
 			IntPtr list = Marshal.AllocHGlobal(256);
-			ajb = (delegate*<void>*)EncodePointer(list.ToPointer());
-			ajc = ajb;
-			aja = 32u;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(list.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;

@@ -42,7 +42,7 @@ public class ModuleExitTests
 			Assert.Equal(0, Module1._atexit_m(Function(index % 3)));
 			Assert.Equal(0, Module1._atexit_m_appdomain(Function((index + 1) % 3)));
 		}
-		Assert.True(Module1.aja > 32u);
+		Assert.True(Module1.__exit_list_size > 32u);
 		Assert.True(Module1.__exit_list_size_app_domain > 32u);
 		for (int index = 39; index >= 0; index--)
 		{
